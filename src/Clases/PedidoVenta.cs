@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text;
 
 using Devart.Data.PostgreSql;
-using Galnelin.Core.Tools;
+using static Galnelin.Core.Tools;
 
 using Galnelin.Core;
 

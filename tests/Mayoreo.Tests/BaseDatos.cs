@@ -1,0 +1,25 @@
+using System.Configuration;
+using Devart.Data.PostgreSql;
+
+namespace Mayoreo.Tests
+{
+    /// <summary>
+    /// The local database of db/crear_base.sh, reached through the program's own App.config.
+    /// </summary>
+    static class BaseDatos
+    {
+        public static PgSqlConnection Abrir()
+        {
+            PgSqlConnection conexion = new PgSqlConnection(ConfigurationManager.ConnectionStrings["Mayoreo"].ConnectionString);
+            conexion.Open();
+            return conexion;
+        }
+
+        public static object Valor(PgSqlConnection conexion, string sql, string parametro = null)
+        {
+            PgSqlCommand comando = new PgSqlCommand(sql, conexion);
+            if (parametro != null) comando.Parameters.Add("p", PgSqlType.VarChar).Value = parametro;
+            return comando.ExecuteScalar();
+        }
+    }
+}
