@@ -2,9 +2,24 @@
 -- in their plainest working form. Loading it again starts from empty schemas.
 set client_min_messages = warning;
 drop schema if exists mayoreo cascade;
+drop schema if exists autorizaciones_precio cascade;
 drop schema if exists public cascade;
 create schema public;
 create schema mayoreo;
+create schema autorizaciones_precio;
+
+create table public.localidades (
+  sucursal varchar(5) primary key,
+  descripcion varchar(100) not null,
+  direccion varchar(300) not null default '',
+  telefono varchar(50) not null default '',
+  fax varchar(50) not null default '',
+  correo_ventas varchar(100) not null default '',
+  correo_sucursal varchar(100) not null default '',
+  activa boolean not null default true
+);
+insert into public.localidades (sucursal, descripcion) values
+  ('00', 'BODEGA'), ('01', 'CBA'), ('04', 'SPS'), ('05', 'TEG'), ('80', 'MAYOREO');
 
 create table public.vendedores (
   codigovendedor varchar(10) primary key,
@@ -65,3 +80,60 @@ create table mayoreo.pedidosdetalle (
 -- The next order number, drawn on the server so that every station numbers from one sequence.
 create function mayoreo.sp_generar_numero_pedido_mayoreo() returns varchar
 language sql as $$ select nextval('mayoreo.pedidos_numero')::varchar $$;
+
+create table public.clientescredito (
+  cuentacredito varchar(20) primary key,
+  codigocliente varchar(20) not null,
+  nombre varchar(200) not null,
+  rtn varchar(20) not null default '',
+  telefono1 varchar(50) not null default '',
+  telefono2 varchar(50) not null default '',
+  direccion varchar(300) not null default '',
+  diasplazo int not null default 30,
+  vendedor varchar(10),
+  activo boolean not null default true,
+  es_incobrable boolean not null default false
+);
+
+-- The credit customers of the offline download: the active ones that can still be collected.
+create function public.ft_get_registros_clientescredito_v2()
+returns table (cuentacredito varchar, codigocliente varchar, nombre varchar, rtn varchar, telefono1 varchar,
+               telefono2 varchar, direccion varchar, diasplazo int, vendedor varchar)
+language sql stable as $$
+  select cl.cuentacredito, cl.codigocliente, cl.nombre, cl.rtn, cl.telefono1, cl.telefono2, cl.direccion,
+         cl.diasplazo, cl.vendedor
+  from public.clientescredito cl
+  where cl.activo and not cl.es_incobrable
+  order by cl.cuentacredito
+$$;
+
+create table public.producto (
+  codigoproducto varchar(30) primary key,
+  oem varchar(60) not null default '',
+  descripcion varchar(200) not null,
+  marca varchar(60) not null default '',
+  precio_mayorista numeric(14,2) not null default 0,
+  precio_flota numeric(14,2) not null default 0,
+  precio_detalle numeric(14,2) not null default 0,
+  inhabilitado boolean not null default false,
+  es_mayoreable boolean not null default true,
+  especial boolean not null default false
+);
+
+create table public.inventario (
+  codigoproducto varchar(30) not null references public.producto,
+  sucursal varchar(5) not null references public.localidades,
+  cantidad int not null default 0,
+  primary key (codigoproducto, sucursal)
+);
+
+-- The price of a product for a branch under each price list, from the product's prices.
+create function autorizaciones_precio.producto_calcular_precio_mayorista(varchar, varchar, int, int)
+returns table (precio numeric) language sql stable as $$
+  select precio_mayorista from public.producto where codigoproducto = $1 $$;
+create function autorizaciones_precio.producto_calcular_precio_flota(varchar, varchar, int, int)
+returns table (precio numeric) language sql stable as $$
+  select precio_flota from public.producto where codigoproducto = $1 $$;
+create function autorizaciones_precio.producto_calcular_precio_detalle(varchar, varchar, int, int)
+returns table (precio numeric) language sql stable as $$
+  select precio_detalle from public.producto where codigoproducto = $1 $$;

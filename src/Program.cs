@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 using Galnelin.Core.Users_Login;
+using Mayoreo.Formulario;
 
 namespace Mayoreo
 {
@@ -25,13 +26,19 @@ namespace Mayoreo
             Application.SetCompatibleTextRenderingDefault(false);
             switch (pantalla)
             {
+                case "sincronizar":
+                    Application.Run(new frmSincronizadorDatosMayoreo(conexion));
+                    break;
                 default:
                     Console.WriteLine("Conectado a " + conexion.ConnectionString.Split(';')[0] + ".");
                     Console.WriteLine("Uso: Mayoreo.exe PANTALLA");
-                    Console.WriteLine("Pantallas: (ninguna todavía)");
+                    Console.WriteLine("Pantallas:");
+                    Console.WriteLine("  sincronizar   descarga de los archivos para trabajar sin conexión");
                     conexion.Close();
                     return pantalla == "" ? 0 : 1;
             }
+            conexion.Close();
+            return 0;
         }
     }
 }

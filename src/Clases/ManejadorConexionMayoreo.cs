@@ -288,8 +288,8 @@ namespace Mayoreo.Clases
                     int Mayoreo1 = Convert.ToInt32(s.Split(Caracter_Especial)[6].Trim());//Cantidad de Mayoreo 1
                     int Mayoreo2 = Convert.ToInt32(s.Split(Caracter_Especial)[7].Trim());
                     int Mayoreo3 = Convert.ToInt32(s.Split(Caracter_Especial)[8].Trim());
-                    int Mayoreo4 = Convert.ToInt32(s.Split(Caracter_Especial)[8].Trim());
-                    int Existencias = Convert.ToInt32(s.Split(Caracter_Especial)[8].Trim());
+                    int Mayoreo4 = Convert.ToInt32(s.Split(Caracter_Especial)[9].Trim());
+                    int Existencias = Convert.ToInt32(s.Split(Caracter_Especial)[10].Trim());
 
 
                     dsBDLocalMayoreo1.Productos.AddProductosRow(Key, Codigo, Descripción, Costo, Precio1, Precio2, Mayoreo1, Mayoreo2, Mayoreo3, Mayoreo4, Existencias);

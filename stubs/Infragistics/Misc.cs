@@ -1,0 +1,28 @@
+// Replacement of Infragistics' Windows Forms control suite (commercial, served by no registry):
+// labels, buttons and group boxes over the standard Windows Forms controls.
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.Misc
+{
+    public class UltraLabel : Label
+    {
+        private Appearance apariencia = new Appearance();
+
+        public Appearance Appearance { get { return apariencia; } set { apariencia = value; value.Aplicar(this); } }
+    }
+
+    public class UltraButton : Button
+    {
+        private Appearance apariencia = new Appearance();
+
+        public Appearance Appearance { get { return apariencia; } set { apariencia = value; value.Aplicar(this); } }
+    }
+
+    public class UltraGroupBox : GroupBox, ISupportInitialize
+    {
+        public void BeginInit() { }
+
+        public void EndInit() { }
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Mayoreo.Tests
+{
+    /// <summary>
+    /// Answers the modal dialogs that open while a test drives a form, so that none hangs it,
+    /// and keeps their texts.
+    /// </summary>
+    static class Dialogos
+    {
+        public static List<string> Vistos = new List<string>();
+        public static DialogResult Respuesta = DialogResult.OK;
+        private static Timer reloj;
+
+        public static void Iniciar(DialogResult respuesta = DialogResult.OK)
+        {
+            Vistos.Clear();
+            Respuesta = respuesta;
+            if (reloj != null) reloj.Dispose();
+            reloj = new Timer { Interval = 30 };
+            reloj.Tick += delegate
+            {
+                foreach (Form dialogo in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    FieldInfo texto = dialogo.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Vistos.Add(texto != null ? (string)texto.GetValue(dialogo) : dialogo.Text);
+                    dialogo.DialogResult = Respuesta;
+                }
+            };
+            reloj.Start();
+        }
+
+        /// <summary>
+        /// Runs the message loop until the condition holds, for at most the given seconds.
+        /// </summary>
+        public static bool Esperar(Func<bool> condicion, int segundos = 20)
+        {
+            Stopwatch reloj = Stopwatch.StartNew();
+            while (!condicion() && reloj.Elapsed.TotalSeconds < segundos) Application.DoEvents();
+            return condicion();
+        }
+    }
+}
