@@ -3,10 +3,12 @@
 set client_min_messages = warning;
 drop schema if exists mayoreo cascade;
 drop schema if exists autorizaciones_precio cascade;
+drop schema if exists pocketpc cascade;
 drop schema if exists public cascade;
 create schema public;
 create schema mayoreo;
 create schema autorizaciones_precio;
+create schema pocketpc;
 
 create table public.localidades (
   sucursal varchar(5) primary key,
@@ -137,3 +139,43 @@ returns table (precio numeric) language sql stable as $$
 create function autorizaciones_precio.producto_calcular_precio_detalle(varchar, varchar, int, int)
 returns table (precio numeric) language sql stable as $$
   select precio_detalle from public.producto where codigoproducto = $1 $$;
+
+-- The company's own data, printed on documents and labels.
+create table public.empresa (
+  empresaid int primary key default 1,
+  direccion varchar(200) not null,
+  telefono varchar(50) not null,
+  ciudadpais varchar(100) not null,
+  fax varchar(50) not null
+);
+insert into public.empresa (direccion, telefono, ciudadpais, fax)
+  values ('Calle Ejemplo 1, Colonia Modelo', 'Tel: (000) 0000-0000', 'Ciudad Ejemplo, Pais Ejemplo', 'Fax: (000) 0000-0000');
+
+-- A packing request of an invoiced order, and the boxes it was packed in.
+create table pocketpc.solicitudes_empaque (
+  solicitudid serial primary key,
+  pedidoid varchar(20) not null references mayoreo.pedidos,
+  numerofactura varchar(20) not null
+);
+
+create table pocketpc.cajas (
+  cajaid serial primary key,
+  solicitudid int not null references pocketpc.solicitudes_empaque,
+  numero_caja int not null
+);
+
+-- One row per box label of a request.
+create function pocketpc.rpt_etiquetas_caja_de_pedido(int)
+returns table (cajaid int, numero_caja varchar, numerofactura varchar, nombrecliente varchar, pedidoid varchar,
+               direccionpedido varchar, empresadireccion varchar, empresatelefono varchar,
+               empresaciudadpais varchar, empresafax varchar)
+language sql stable as $$
+  select c.cajaid, ('CAJA-' || c.numero_caja)::varchar, s.numerofactura, p.nombrecliente, p.pedidoid, p.direccion,
+         e.direccion, e.telefono, e.ciudadpais, e.fax
+  from pocketpc.cajas c
+  join pocketpc.solicitudes_empaque s on s.solicitudid = c.solicitudid
+  join mayoreo.pedidos p on p.pedidoid = s.pedidoid
+  cross join public.empresa e
+  where c.solicitudid = $1
+  order by c.numero_caja
+$$;

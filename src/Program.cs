@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 using Galnelin.Core.Users_Login;
 using Mayoreo.Formulario;
+using MC9090PrinterServer.Reportes;
 
 namespace Mayoreo
 {
@@ -29,11 +30,17 @@ namespace Mayoreo
                 case "sincronizar":
                     Application.Run(new frmSincronizadorDatosMayoreo(conexion));
                     break;
+                case "etiquetas":
+                    rptEmpaqueEtiquetasParaCajasNuevo etiquetas = new rptEmpaqueEtiquetasParaCajasNuevo(conexion, Convert.ToInt32(args[1]));
+                    etiquetas.Run();
+                    GrapeCity.ActiveReports.PrintExtension.Print(etiquetas.Document, false, false);
+                    break;
                 default:
                     Console.WriteLine("Conectado a " + conexion.ConnectionString.Split(';')[0] + ".");
                     Console.WriteLine("Uso: Mayoreo.exe PANTALLA");
                     Console.WriteLine("Pantallas:");
                     Console.WriteLine("  sincronizar   descarga de los archivos para trabajar sin conexión");
+                    Console.WriteLine("  etiquetas N   imprime las etiquetas de las cajas de la solicitud N");
                     conexion.Close();
                     return pantalla == "" ? 0 : 1;
             }

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.IO;
 using System.Security.Permissions;
 using GrapeCity.ActiveReports;
-using GrapeCity.ActiveReports.Data;
 using GrapeCity.ActiveReports.Document.Section;
 using GrapeCity.ActiveReports.SectionReportModel;
 
