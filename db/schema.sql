@@ -179,3 +179,13 @@ language sql stable as $$
   where c.solicitudid = $1
   order by c.numero_caja
 $$;
+
+-- The credit customers that can be chosen for an order: active and not uncollectible.
+create function public.ft_get_clientescredito_noincobrable()
+returns table (cuentacredito varchar, nombre varchar)
+language sql stable as $$
+  select cl.cuentacredito, cl.nombre
+  from public.clientescredito cl
+  where cl.activo and not cl.es_incobrable
+  order by cl.nombre
+$$;

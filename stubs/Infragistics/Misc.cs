@@ -16,6 +16,8 @@ namespace Infragistics.Win.Misc
     {
         private Appearance apariencia = new Appearance();
 
+        public System.Drawing.Size ImageSize;
+
         public Appearance Appearance { get { return apariencia; } set { apariencia = value; value.Aplicar(this); } }
     }
 

@@ -36,6 +36,14 @@ namespace Mayoreo.Tests
         }
 
         /// <summary>
+        /// Presses a key on a control, as the user would with the focus on it.
+        /// </summary>
+        public static void Pulsar(Control control, Keys tecla)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(tecla) });
+        }
+
+        /// <summary>
         /// Runs the message loop until the condition holds, for at most the given seconds.
         /// </summary>
         public static bool Esperar(Func<bool> condicion, int segundos = 20)
