@@ -436,7 +436,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void Activate() { Row.Grid.ActiveCell = this; }
 
-        public void Refresh() { Row.Grid.Invalidate(); }
+        public void Refresh() { Row.Grid.Repintar(); }
     }
 
     public class CellsCollection : IEnumerable<UltraGridCell>
@@ -534,9 +534,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void CollapseAll() { Expanded = false; Grid.Refrescar(); }
 
-        public void Refresh() { Grid.Invalidate(); }
+        public void Refresh() { Grid.Repintar(); }
 
-        public void Refresh(RefreshRow accion) { Grid.Invalidate(); }
+        public void Refresh(RefreshRow accion) { Grid.Repintar(); }
 
         public void Delete() { Fila.Delete(); }
 
@@ -669,6 +669,7 @@ namespace Infragistics.Win.UltraWinGrid
         private DataTable tabla;
         private bool sucio = true;
         private bool reconstruyendo;
+        private bool mostrando;
         private readonly Dictionary<DataRow, UltraGridRow> cache = new Dictionary<DataRow, UltraGridRow>();
         private List<UltraGridRow> filas = new List<UltraGridRow>();
         private List<UltraGridRow> visibles = new List<UltraGridRow>();
@@ -742,11 +743,11 @@ namespace Infragistics.Win.UltraWinGrid
             Refrescar();
         }
 
-        private void TablaCambiada(object sender, DataRowChangeEventArgs e) { if (e.Action != DataRowAction.Change) Refrescar(); else Invalidate(); }
+        private void TablaCambiada(object sender, DataRowChangeEventArgs e) { if (e.Action != DataRowAction.Change) Refrescar(); else Repintar(); }
 
         private void TablaLimpia(object sender, DataTableClearEventArgs e) { Refrescar(); }
 
-        private void ColumnaCambiada(object sender, DataColumnChangeEventArgs e) { Invalidate(); }
+        private void ColumnaCambiada(object sender, DataColumnChangeEventArgs e) { Repintar(); }
 
         // The bands are the designer's bands for the bound table and its child relations, with a
         // column for every data column the designer did not list.
@@ -789,24 +790,49 @@ namespace Infragistics.Win.UltraWinGrid
         internal void Refrescar()
         {
             sucio = true;
-            if (IsHandleCreated && !reconstruyendo) BeginInvoke((MethodInvoker)Sincronizar);
+            EnVista(Sincronizar);
         }
+
+        // The workers of the forms change the grid from other threads: what touches the
+        // DataGridView runs on the thread that owns its window.
+        private void EnVista(MethodInvoker accion)
+        {
+            if (IsHandleCreated && InvokeRequired) BeginInvoke(accion);
+            else accion();
+        }
+
+        private bool repintePendiente;
+
+        internal void Repintar()
+        {
+            if (!IsHandleCreated || repintePendiente) return;
+            repintePendiente = true;
+            BeginInvoke((MethodInvoker)delegate { repintePendiente = false; Invalidate(); });
+        }
+
+        private readonly object cerrojo = new object();
 
         internal void Sincronizar()
         {
-            if (!sucio || reconstruyendo) return;
-            reconstruyendo = true;
-            try
+            bool mostrar;
+            lock (cerrojo)
             {
-                sucio = false;
-                filas = new List<UltraGridRow>();
-                if (tabla != null && BandasEnlazadas.Count > 0)
-                    foreach (DataRow fila in tabla.Rows)
-                        if (fila.RowState != DataRowState.Deleted) filas.Add(Fila(fila, BandasEnlazadas[0], null));
-                foreach (UltraGridRow fila in filas) Filtrar(fila);
-                Mostrar();
+                if (!sucio || reconstruyendo) return;
+                reconstruyendo = true;
+                try
+                {
+                    sucio = false;
+                    List<UltraGridRow> nuevas = new List<UltraGridRow>();
+                    if (tabla != null && BandasEnlazadas.Count > 0)
+                        foreach (DataRow fila in tabla.Rows.Cast<DataRow>().ToList())
+                            if (fila.RowState != DataRowState.Deleted && fila.RowState != DataRowState.Detached) nuevas.Add(Fila(fila, BandasEnlazadas[0], null));
+                    foreach (UltraGridRow fila in nuevas) Filtrar(fila);
+                    filas = nuevas;
+                }
+                finally { reconstruyendo = false; }
+                mostrar = true;
             }
-            finally { reconstruyendo = false; }
+            if (mostrar) EnVista(Mostrar);
         }
 
         private UltraGridRow Fila(DataRow datos, UltraGridBand banda, UltraGridRow padre)
@@ -868,10 +894,12 @@ namespace Infragistics.Win.UltraWinGrid
             if (filaActiva != null && !visibles.Contains(filaActiva) && !filas.Contains(filaActiva)) { filaActiva = null; celdaActiva = null; }
             try
             {
+                mostrando = true;
                 base.RowCount = 0;
                 base.RowCount = visibles.Count;
             }
             catch (InvalidOperationException) { }
+            finally { mostrando = false; }
             if (filaActiva == null) try { CurrentCell = null; } catch (InvalidOperationException) { }
             MostrarActiva();
             Invalidate();
@@ -935,8 +963,8 @@ namespace Infragistics.Win.UltraWinGrid
                 filaActiva = value;
                 if (celdaActiva != null && celdaActiva.Row != value)
                     celdaActiva = value != null && value.Band.Columns.Exists(celdaActiva.Column.Key) ? value.Cells[celdaActiva.Column.Key] : null;
-                if (value != null && value.ParentRow != null && !value.ParentRow.Expanded) { value.ParentRow.Expanded = true; sucio = true; Sincronizar(); }
-                MostrarActiva();
+                if (value != null && value.ParentRow != null && !value.ParentRow.Expanded) { value.ParentRow.Expanded = true; Refrescar(); }
+                EnVista(MostrarActiva);
                 if (AfterRowActivate != null && EventManager.Habilitados) AfterRowActivate(this, EventArgs.Empty);
             }
         }
@@ -947,10 +975,10 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 Sincronizar();
-                if (IsCurrentCellInEditMode && value != celdaActiva) EndEdit();
+                if (!InvokeRequired && IsCurrentCellInEditMode && value != celdaActiva) EndEdit();
                 celdaActiva = value;
                 if (value != null) ActiveRow = value.Row;
-                MostrarActiva();
+                EnVista(MostrarActiva);
                 if (AfterCellActivate != null && EventManager.Habilitados) AfterCellActivate(this, EventArgs.Empty);
             }
         }
@@ -968,14 +996,14 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 BeforeCellUpdateEventArgs antes = new BeforeCellUpdateEventArgs(celda, valor);
                 BeforeCellUpdate(this, antes);
-                if (antes.Cancel) { Invalidate(); return false; }
+                if (antes.Cancel) { Repintar(); return false; }
             }
             DataRow datos = celda.Row.Fila;
             if (datos.Table.Columns.Contains(celda.Column.Key))
                 datos[celda.Column.Key] = Convertir(valor, datos.Table.Columns[celda.Column.Key].DataType);
             else
                 noEnlazados[celda.Row.GetHashCode() + "|" + celda.Column.Key] = valor;
-            Invalidate();
+            Repintar();
             if (EventManager.Habilitados && AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(celda));
             if (EventManager.Habilitados && AfterRowUpdate != null) AfterRowUpdate(this, new RowEventArgs(celda.Row));
             return true;
@@ -1023,13 +1051,14 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 case UltraGridAction.EnterEditMode:
                     if (celdaActiva == null || Activacion(celdaActiva) != Activation.AllowEdit) return false;
+                    if (!IsHandleCreated || InvokeRequired) return true;
                     MostrarActiva();
-                    return IsHandleCreated && BeginEdit(true) || !IsHandleCreated;
+                    return BeginEdit(true);
                 case UltraGridAction.ExitEditMode:
                 case UltraGridAction.CommitRow:
-                    return !IsCurrentCellInEditMode || EndEdit();
+                    return InvokeRequired || !IsCurrentCellInEditMode || EndEdit();
                 case UltraGridAction.UndoCell:
-                    return CancelEdit();
+                    return !InvokeRequired && CancelEdit();
                 case UltraGridAction.NextRow:
                 case UltraGridAction.BelowCell:
                     return Mover(lista, fila + 1, clave);
@@ -1064,7 +1093,7 @@ namespace Infragistics.Win.UltraWinGrid
         private bool Mover(List<UltraGridRow> lista, int destino, string clave)
         {
             if (destino < 0 || destino >= lista.Count) return false;
-            if (IsCurrentCellInEditMode) EndEdit();
+            if (!InvokeRequired && IsCurrentCellInEditMode) EndEdit();
             UltraGridRow fila = lista[destino];
             if (clave != null && fila.Band.Columns.Exists(clave)) ActiveCell = fila.Cells[clave];
             else { celdaActiva = null; ActiveRow = fila; }
@@ -1122,12 +1151,21 @@ namespace Infragistics.Win.UltraWinGrid
             base.OnCellFormatting(e);
         }
 
-        protected override void OnCurrentCellChanged(EventArgs e)
+        // Only the user's clicks and keys activate rows from the view; the DataGridView's own
+        // choice of a first cell activates nothing.
+        protected override void OnCellMouseDown(DataGridViewCellMouseEventArgs e)
         {
-            base.OnCurrentCellChanged(e);
-            if (reconstruyendo || CurrentCell == null) return;
-            UltraGridCell celda = Celda(CurrentCell.RowIndex, CurrentCell.ColumnIndex);
+            base.OnCellMouseDown(e);
+            UltraGridCell celda = Celda(e.RowIndex, e.ColumnIndex);
             if (celda != null && celda != celdaActiva) ActiveCell = celda;
+        }
+
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            bool procesada = base.ProcessDataGridViewKey(e);
+            UltraGridCell celda = CurrentCell == null ? null : Celda(CurrentCell.RowIndex, CurrentCell.ColumnIndex);
+            if (celda != null && celda != celdaActiva) ActiveCell = celda;
+            return procesada;
         }
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
