@@ -4,11 +4,13 @@ set client_min_messages = warning;
 drop schema if exists mayoreo cascade;
 drop schema if exists autorizaciones_precio cascade;
 drop schema if exists pocketpc cascade;
+drop schema if exists funciones cascade;
 drop schema if exists public cascade;
 create schema public;
 create schema mayoreo;
 create schema autorizaciones_precio;
 create schema pocketpc;
+create schema funciones;
 
 create table public.localidades (
   sucursal varchar(5) primary key,
@@ -18,7 +20,8 @@ create table public.localidades (
   fax varchar(50) not null default '',
   correo_ventas varchar(100) not null default '',
   correo_sucursal varchar(100) not null default '',
-  activa boolean not null default true
+  activa boolean not null default true,
+  impuesto numeric(5,2) not null default 15
 );
 insert into public.localidades (sucursal, descripcion) values
   ('00', 'BODEGA'), ('01', 'CBA'), ('04', 'SPS'), ('05', 'TEG'), ('80', 'MAYOREO');
@@ -119,7 +122,23 @@ create table public.producto (
   precio_detalle numeric(14,2) not null default 0,
   inhabilitado boolean not null default false,
   es_mayoreable boolean not null default true,
-  especial boolean not null default false
+  especial boolean not null default false,
+  facturable boolean not null default true,
+  oemsecundarios varchar(300) not null default '',
+  informacion_adicional text not null default ''
+);
+
+-- Every product has a stock row in every branch, from the moment it is created.
+create function public.producto_crear_inventario() returns trigger language plpgsql as $$
+begin
+  insert into public.inventario (codigoproducto, sucursal) select new.codigoproducto, loc.sucursal from public.localidades loc;
+  return new;
+end $$;
+
+create table public.producto_equivalente (
+  codigoproducto_base varchar(30) not null references public.producto,
+  codigoproducto_equivalente varchar(30) not null references public.producto,
+  primary key (codigoproducto_base, codigoproducto_equivalente)
 );
 
 create table public.inventario (
@@ -128,6 +147,9 @@ create table public.inventario (
   cantidad int not null default 0,
   primary key (codigoproducto, sucursal)
 );
+
+create trigger producto_crear_inventario after insert on public.producto
+  for each row execute function public.producto_crear_inventario();
 
 -- The price of a product for a branch under each price list, from the product's prices.
 create function autorizaciones_precio.producto_calcular_precio_mayorista(varchar, varchar, int, int)
@@ -189,3 +211,73 @@ language sql stable as $$
   where cl.activo and not cl.es_incobrable
   order by cl.nombre
 $$;
+
+-- The price list of the order screens: a line per enabled product, with its stock in the
+-- wholesale branch and the sale price of the price type (2 Flota, 3 Mayorista).
+create view mayoreo.lista_precio_productos as
+  select pro.codigoproducto, pro.oem::varchar, pro.descripcion::varchar,
+         coalesce((select inv.cantidad from public.inventario inv where inv.codigoproducto = pro.codigoproducto and inv.sucursal = '80'), 0) as inventario,
+         pro.precio_flota::numeric as precioflota, pro.precio_mayorista::numeric as preciomayorista, 0 as cantidadpedido, pro.marca::varchar,
+         0::numeric as subtotal, pro.facturable,
+         upper(pro.codigoproducto || ' ' || pro.oem || ' ' || pro.oemsecundarios || ' ' || pro.descripcion || ' ' || pro.marca)::varchar as texto,
+         exists (select 1 from public.producto_equivalente eq where eq.codigoproducto_base = pro.codigoproducto) as tiene_equivalentes,
+         pro.oemsecundarios::varchar, pro.informacion_adicional <> '' as ti,
+         (case when pro.informacion_adicional <> '' then 'Info' else '' end)::varchar as iti, pro.es_mayoreable
+  from public.producto pro
+  where not pro.inhabilitado;
+
+create function mayoreo.sp_devuelve_lista_precio_para_pedidos_de_venta(int)
+returns table (codigoproducto varchar, oem varchar, descripcion varchar, inventario int, precioflota numeric, preciomayorista numeric,
+               precioventa numeric, cantidadpedido int, marca varchar, subtotal numeric, facturable boolean, texto varchar,
+               tiene_equivalentes boolean, oemsecundarios varchar, ti boolean, iti varchar)
+language sql stable as $$
+  select l.codigoproducto, l.oem, l.descripcion, l.inventario, l.precioflota, l.preciomayorista,
+         case $1 when 2 then l.precioflota else l.preciomayorista end, l.cantidadpedido, l.marca, l.subtotal, l.facturable, l.texto,
+         l.tiene_equivalentes, l.oemsecundarios, l.ti, l.iti
+  from mayoreo.lista_precio_productos l
+  where l.es_mayoreable
+  order by l.codigoproducto
+$$;
+
+-- The whole catalogue, narrowed by two texts, for products the price list does not show.
+create function mayoreo.sp_devuelve_lista_precio_para_pedidos_de_venta_busqueda_rapida(int, varchar, varchar)
+returns table (codigoproducto varchar, oem varchar, descripcion varchar, inventario int, precioflota numeric, preciomayorista numeric,
+               precioventa numeric, cantidadpedido int, marca varchar, subtotal numeric, facturable boolean, texto varchar,
+               tiene_equivalentes boolean, oemsecundarios varchar, ti boolean, iti varchar)
+language sql stable as $$
+  select l.codigoproducto, l.oem, l.descripcion, l.inventario, l.precioflota, l.preciomayorista,
+         case $1 when 2 then l.precioflota else l.preciomayorista end, l.cantidadpedido, l.marca, l.subtotal, l.facturable, l.texto,
+         l.tiene_equivalentes, l.oemsecundarios, l.ti, l.iti
+  from mayoreo.lista_precio_productos l
+  where l.texto like '%' || upper($2) || '%' and l.texto like '%' || upper(coalesce($3, '')) || '%'
+  order by l.codigoproducto
+$$;
+
+-- The equivalent products of one product, as lines of the price list.
+create function mayoreo.sp_devuelve_lista_precio_para_pedidos_de_venta_equivalentes(varchar, int)
+returns table (codigoproducto_base varchar, codigoproducto_equivalente varchar, oem varchar, descripcion varchar, inventario int,
+               precioflota numeric, preciomayorista numeric, precioventa numeric, cantidadpedido int, marca varchar, subtotal numeric,
+               facturable boolean, texto varchar, oemsecundarios varchar, ti boolean, iti varchar)
+language sql stable as $$
+  select eq.codigoproducto_base, l.codigoproducto, l.oem, l.descripcion, l.inventario, l.precioflota, l.preciomayorista,
+         case $2 when 2 then l.precioflota else l.preciomayorista end, l.cantidadpedido, l.marca, l.subtotal, l.facturable, l.texto,
+         l.oemsecundarios, l.ti, l.iti
+  from public.producto_equivalente eq
+  join mayoreo.lista_precio_productos l on l.codigoproducto = eq.codigoproducto_equivalente
+  where eq.codigoproducto_base = $1
+  order by l.codigoproducto
+$$;
+
+-- The saved quick views of the price list and the filters of each.
+create table funciones.querybuilder_consultas_predefinidas (
+  query varchar(100) primary key
+);
+
+create table funciones.querybuilder_consultas_predefinidas_detalle (
+  id serial primary key,
+  query varchar(100) not null references funciones.querybuilder_consultas_predefinidas,
+  codigoproducto_like varchar(30),
+  marca_like varchar(60),
+  descripcion_like varchar(100),
+  oem_like varchar(60)
+);

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 using Mayoreo.Datasets;
 using Infragistics.Win.UltraWinGrid;
-using Galnelin.Domains;
 using Galnelin.Core;
 using Core.Clases.CajaDialogo;
 using Infragistics.Win.UltraWinEditors;
@@ -1915,7 +1914,7 @@ namespace Mayoreo.Formulario
 
                                 // Repeats the Enter step while the row reached is not facturable,
                                 // so those rows are stepped over.
-                                if (this.grdDetalle.ActiveRow.VisibleIndex != this.grdDetalle.Rows.VisibleRowCount && !(bool)this.grdDetalle.ActiveRow.Cells["facturable"].Value)
+                                if (this.grdDetalle.ActiveRow.VisibleIndex != this.grdDetalle.Rows.VisibleRowCount - 1 && !(bool)this.grdDetalle.ActiveRow.Cells["facturable"].Value)
                                 {
 
                                     this.grdDetalle_KeyDown(sender, new KeyEventArgs(Keys.Enter));

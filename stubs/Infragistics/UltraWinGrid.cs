@@ -423,7 +423,7 @@ namespace Infragistics.Win.UltraWinGrid
             get
             {
                 UltraGrid grid = Row.Grid;
-                if (grid.ActiveCell == this && grid.IsCurrentCellInEditMode && grid.EditingControl != null) return grid.EditingControl.Text;
+                if (grid.CeldaEditada == this) return grid.TextoEditado;
                 object valor = Value;
                 if (valor is IFormattable && !string.IsNullOrEmpty(Column.Format)) return ((IFormattable)valor).ToString(Column.Format, CultureInfo.CurrentCulture);
                 return Convert.ToString(valor);
@@ -432,7 +432,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridBand Band { get { return Row.Band; } }
 
-        public bool IsInEditMode { get { return Row.Grid.ActiveCell == this && Row.Grid.IsCurrentCellInEditMode; } }
+        public bool IsInEditMode { get { return Row.Grid.CeldaEditada == this; } }
 
         public void Activate() { Row.Grid.ActiveCell = this; }
 
@@ -704,6 +704,7 @@ namespace Infragistics.Win.UltraWinGrid
             AllowUserToDeleteRows = false;
             RowHeadersWidth = 24;
             SelectionMode = DataGridViewSelectionMode.CellSelect;
+            ReadOnly = true;
             MultiSelect = false;
             StandardTab = true;
             EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
@@ -780,6 +781,7 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (UltraGridColumn columna in banda.Columns)
             {
                 columna.Band = banda;
+                if (datos.ChildRelations.Contains(columna.Key)) columna.Hidden = true;
                 if (datos.Columns.Contains(columna.Key)) columna.Tipo = datos.Columns[columna.Key].DataType;
             }
         }
@@ -975,7 +977,7 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 Sincronizar();
-                if (!InvokeRequired && IsCurrentCellInEditMode && value != celdaActiva) EndEdit();
+                if (value != CeldaEditada) EnVista(() => Terminar(true));
                 celdaActiva = value;
                 if (value != null) ActiveRow = value.Row;
                 EnVista(MostrarActiva);
@@ -1052,13 +1054,12 @@ namespace Infragistics.Win.UltraWinGrid
                 case UltraGridAction.EnterEditMode:
                     if (celdaActiva == null || Activacion(celdaActiva) != Activation.AllowEdit) return false;
                     if (!IsHandleCreated || InvokeRequired) return true;
-                    MostrarActiva();
-                    return BeginEdit(true);
+                    return Editar(null);
                 case UltraGridAction.ExitEditMode:
                 case UltraGridAction.CommitRow:
-                    return InvokeRequired || !IsCurrentCellInEditMode || EndEdit();
+                    return InvokeRequired || Terminar(true);
                 case UltraGridAction.UndoCell:
-                    return !InvokeRequired && CancelEdit();
+                    return !InvokeRequired && Terminar(false);
                 case UltraGridAction.NextRow:
                 case UltraGridAction.BelowCell:
                     return Mover(lista, fila + 1, clave);
@@ -1093,7 +1094,7 @@ namespace Infragistics.Win.UltraWinGrid
         private bool Mover(List<UltraGridRow> lista, int destino, string clave)
         {
             if (destino < 0 || destino >= lista.Count) return false;
-            if (!InvokeRequired && IsCurrentCellInEditMode) EndEdit();
+            if (!InvokeRequired) Terminar(true);
             UltraGridRow fila = lista[destino];
             if (clave != null && fila.Band.Columns.Exists(clave)) ActiveCell = fila.Cells[clave];
             else { celdaActiva = null; ActiveRow = fila; }
@@ -1121,18 +1122,6 @@ namespace Infragistics.Win.UltraWinGrid
             base.OnCellValueNeeded(e);
         }
 
-        protected override void OnCellValuePushed(DataGridViewCellValueEventArgs e)
-        {
-            UltraGridCell celda = Celda(e.RowIndex, e.ColumnIndex);
-            if (celda != null)
-            {
-                try { Actualizar(celda, e.Value); }
-                catch (FormatException) { Invalidate(); }
-                catch (InvalidCastException) { Invalidate(); }
-            }
-            base.OnCellValuePushed(e);
-        }
-
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             UltraGridCell celda = Celda(e.RowIndex, e.ColumnIndex);
@@ -1146,9 +1135,23 @@ namespace Infragistics.Win.UltraWinGrid
                     if (!apariencia.ForeColor.IsEmpty) e.CellStyle.ForeColor = apariencia.ForeColor;
                     if (apariencia.FontData.Bold == DefaultableBoolean.True) e.CellStyle.Font = new Font(Font, FontStyle.Bold);
                 }
-                if (Activacion(celda) == Activation.Disabled) e.CellStyle.ForeColor = SystemColors.GrayText;
+                if (celda.Row.Activation == Activation.Disabled && !celda.TieneApariencia) e.CellStyle.ForeColor = SystemColors.GrayText;
             }
             base.OnCellFormatting(e);
+        }
+
+        // Enter and Tab, and the function keys while a cell is edited, go to the grid's KeyDown
+        // as they would with the grid itself focused; the form's handler moves through the grid.
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            Keys tecla = keyData & Keys.KeyCode;
+            if (tecla == Keys.Enter || tecla == Keys.Tab || CeldaEditada != null && tecla >= Keys.F1 && tecla <= Keys.F24)
+            {
+                KeyEventArgs argumentos = new KeyEventArgs(keyData);
+                OnKeyDown(argumentos);
+                if (tecla != Keys.Tab || argumentos.Handled || argumentos.SuppressKeyPress) return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         // Only the user's clicks and keys activate rows from the view; the DataGridView's own
@@ -1158,6 +1161,7 @@ namespace Infragistics.Win.UltraWinGrid
             base.OnCellMouseDown(e);
             UltraGridCell celda = Celda(e.RowIndex, e.ColumnIndex);
             if (celda != null && celda != celdaActiva) ActiveCell = celda;
+            if (celda != null && celda == celdaActiva && DisplayLayout.Override.CellClickAction != CellClickAction.RowSelect) Editar(null);
         }
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
@@ -1168,24 +1172,98 @@ namespace Infragistics.Win.UltraWinGrid
             return procesada;
         }
 
-        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        // Cells are edited in a text box laid over the cell: what it holds is written to the cell
+        // when the edit ends, through the grid's update events.
+        private TextBox editor;
+        internal UltraGridCell CeldaEditada;
+        private string textoOriginal;
+
+        internal string TextoEditado { get { return editor.Text; } }
+
+        private static string TextoParaEditar(object valor)
         {
-            UltraGridCell celda = Celda(e.RowIndex, e.ColumnIndex);
-            if (celda == null || Activacion(celda) != Activation.AllowEdit) e.Cancel = true;
-            base.OnCellBeginEdit(e);
+            if (valor == null || valor == DBNull.Value) return "";
+            return valor is IFormattable ? ((IFormattable)valor).ToString(null, CultureInfo.CurrentCulture) : valor.ToString();
         }
 
-        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        private bool Editar(string inicial)
         {
-            base.OnEditingControlShowing(e);
-            e.Control.TextChanged -= EditorCambiado;
-            e.Control.TextChanged += EditorCambiado;
+            if (celdaActiva == null || Activacion(celdaActiva) != Activation.AllowEdit) return false;
+            if (CeldaEditada == celdaActiva) return true;
+            Terminar(true);
+            MostrarActiva();
+            int fila = visibles.IndexOf(celdaActiva.Row);
+            if (fila < 0 || !base.Columns.Contains(celdaActiva.Column.Key)) return false;
+            if (editor == null)
+            {
+                editor = new TextBox { BorderStyle = BorderStyle.FixedSingle, Visible = false };
+                editor.TextChanged += EditorCambiado;
+                editor.Leave += delegate { Terminar(true); };
+                editor.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape) { Terminar(false); Focus(); } };
+                Controls.Add(editor);
+            }
+            FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(fila, Math.Max(0, fila - DisplayedRowCount(false) + 1)));
+            editor.Bounds = GetCellDisplayRectangle(base.Columns[celdaActiva.Column.Key].Index, fila, false);
+            textoOriginal = TextoParaEditar(celdaActiva.Value);
+            CeldaEditada = celdaActiva;
+            editor.Text = inicial ?? textoOriginal;
+            moviendoFoco++;
+            editor.Visible = true;
+            editor.Focus();
+            moviendoFoco--;
+            if (inicial == null) editor.SelectAll(); else editor.SelectionStart = editor.Text.Length;
+            return true;
+        }
+
+        internal bool Terminar(bool guardar)
+        {
+            UltraGridCell celda = CeldaEditada;
+            if (celda == null) return true;
+            CeldaEditada = null;
+            string texto = editor.Text.Trim();
+            bool enfocado = editor.Focused;
+            moviendoFoco++;
+            editor.Visible = false;
+            if (enfocado) Focus();
+            moviendoFoco--;
+            if (!guardar || texto == textoOriginal.Trim()) return true;
+            object valor;
+            try
+            {
+                valor = texto == "" ? (object)DBNull.Value
+                    : celda.Column.Tipo == typeof(string) || celda.Column.Tipo == typeof(object) ? texto
+                    : Convert.ChangeType(decimal.Parse(texto, NumberStyles.Any, CultureInfo.CurrentCulture), celda.Column.Tipo, CultureInfo.CurrentCulture);
+            }
+            catch (FormatException) { return false; }
+            catch (InvalidCastException) { return false; }
+            catch (OverflowException) { return false; }
+            return Actualizar(celda, valor);
+        }
+
+        private int moviendoFoco;
+
+        // The focus going to the cell editor and back is no entry into the grid.
+        protected override void OnEnter(EventArgs e)
+        {
+            if (moviendoFoco == 0) base.OnEnter(e);
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (!e.Handled && !char.IsControl(e.KeyChar) && CeldaEditada == null && Editar(e.KeyChar.ToString())) e.Handled = true;
+        }
+
+        protected override void OnScroll(ScrollEventArgs e)
+        {
+            Terminar(true);
+            base.OnScroll(e);
         }
 
         private void EditorCambiado(object sender, EventArgs e)
         {
-            if (celdaActiva != null && IsCurrentCellInEditMode && CellChange != null && EventManager.Habilitados)
-                CellChange(this, new CellEventArgs(celdaActiva));
+            if (CeldaEditada != null && CellChange != null && EventManager.Habilitados)
+                CellChange(this, new CellEventArgs(CeldaEditada));
         }
 
         protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
@@ -1208,6 +1286,27 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridCell celda = Celda(e.RowIndex, e.ColumnIndex);
             if (celda != null && MouseEnterElement != null)
                 MouseEnterElement(this, new UIElementEventArgs(new UIElement(GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false), Elemento, celda, celda.Row, celda.Column, this)));
+        }
+
+        // The row header of a row with child rows shows + or -, and a click on it opens or
+        // closes them.
+        protected override void OnRowHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnRowHeaderMouseClick(e);
+            UltraGridRow fila = Visible(e.RowIndex);
+            if (fila != null && fila.ParentRow == null && fila.HasChild()) { fila.Expanded = !fila.Expanded; Refrescar(); }
+        }
+
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            base.OnRowPostPaint(e);
+            UltraGridRow fila = Visible(e.RowIndex);
+            if (fila == null) return;
+            Rectangle cabecera = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, RowHeadersWidth, e.RowBounds.Height);
+            if (!fila.RowSelectorAppearance.BackColor.IsEmpty)
+                using (SolidBrush pincel = new SolidBrush(fila.RowSelectorAppearance.BackColor)) e.Graphics.FillRectangle(pincel, Rectangle.Inflate(cabecera, -2, -2));
+            string marca = fila.ParentRow != null ? "·" : fila.HasChild() ? (fila.Expanded ? "-" : "+") : "";
+            TextRenderer.DrawText(e.Graphics, marca, Font, cabecera, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
 
         protected override void OnDataError(bool mostrar, DataGridViewDataErrorEventArgs e) { e.Cancel = true; }

@@ -20,14 +20,15 @@ namespace Mayoreo.Tests
         public void LaDescargaEscribeLosArchivosYSeLeenDeVuelta()
         {
             PgSqlConnection conexion = BaseDatos.Abrir();
-            BaseDatos.Valor(conexion, @"delete from public.inventario; delete from public.producto; delete from public.clientescredito;
+            BaseDatos.Valor(conexion, @"delete from public.inventario where codigoproducto = 'PS-1'; delete from public.producto where codigoproducto = 'PS-1';
+                delete from public.clientescredito where cuentacredito in ('C-100', 'C-101');
                 insert into public.vendedores (codigovendedor, nombre, clave, sucursal) values ('SV1', 'Ana Sync', 'k1', '80') on conflict (codigovendedor) do update set activo = true, es_mayorista = true;
                 insert into public.clientescredito (cuentacredito, codigocliente, nombre, rtn, telefono1, telefono2, direccion, diasplazo, vendedor)
                     values ('C-100', 'CL100', 'Taller Sync', '0801', '2233', '4455', 'Col. Centro', 45, 'SV1');
                 insert into public.clientescredito (cuentacredito, codigocliente, nombre, es_incobrable) values ('C-101', 'CL101', 'Incobrable', true);
                 insert into public.producto (codigoproducto, oem, descripcion, marca, precio_mayorista, precio_flota, precio_detalle)
                     values ('PS-1', 'OEM-S1', 'Filtro Sync', 'MarcaX', 80.50, 90.25, 120.00);
-                insert into public.inventario values ('PS-1', '00', 1), ('PS-1', '01', 2), ('PS-1', '04', 3), ('PS-1', '05', 4), ('PS-1', '80', 5);");
+                update public.inventario set cantidad = array_position(array['00', '01', '04', '05', '80'], sucursal) where codigoproducto = 'PS-1';");
 
             frmSincronizadorDatosMayoreo formulario = new frmSincronizadorDatosMayoreo(conexion);
             formulario.Show();
@@ -48,11 +49,11 @@ namespace Mayoreo.Tests
             manejador.LlenarTablaProductos(ref datos);
 
             Assert.Equal(new object[] { "SV1", "Ana Sync", "k1", "80" }, datos.Vendedores.Select("key = 'SV1'")[0].ItemArray);
-            Assert.Equal(new object[] { "C-100", "CL100", "Taller Sync", "0801", "2233", "4455", "Col. Centro", "45", "SV1" }, datos.ClientesCredito.Rows[0].ItemArray);
-            Assert.Equal(1, datos.ClientesCredito.Rows.Count);
+            Assert.Equal(new object[] { "C-100", "CL100", "Taller Sync", "0801", "2233", "4455", "Col. Centro", "45", "SV1" }, datos.ClientesCredito.Select("key = 'C-100'")[0].ItemArray);
+            Assert.Empty(datos.ClientesCredito.Select("key = 'C-101'"));
             Assert.Equal(5, datos.Sucursales.Rows.Count);
             Assert.Equal("MAYOREO", datos.Sucursales.Select("key = '80'")[0]["servidor"]);
-            Assert.Equal(new object[] { "PS-1#OEM-S1", "Filtro Sync", "MarcaX", 80.50m, 90.25m, 120.00m, 1, 2, 3, 4, 5 }, datos.Productos.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "PS-1#OEM-S1", "Filtro Sync", "MarcaX", 80.50m, 90.25m, 120.00m, 1, 2, 3, 4, 5 }, datos.Productos.Select("Key = 'PS-1#OEM-S1'")[0].ItemArray);
             conexion.Close();
         }
 
