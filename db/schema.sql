@@ -96,6 +96,9 @@ create table public.clientescredito (
   direccion varchar(300) not null default '',
   diasplazo int not null default 30,
   vendedor varchar(10),
+  fax varchar(50) not null default '',
+  limitecredito numeric(14,2) not null default 0,
+  creditohabilitado boolean not null default true,
   activo boolean not null default true,
   es_incobrable boolean not null default false
 );
@@ -200,6 +203,24 @@ language sql stable as $$
   cross join public.empresa e
   where c.solicitudid = $1
   order by c.numero_caja
+$$;
+
+-- The movements of the credit accounts: invoices owed (debito, with their due date) and
+-- payments (credito).
+create table public.movimientosclientes (
+  movimientoid serial primary key,
+  cuentacredito varchar(20) not null references public.clientescredito,
+  fecha date not null default current_date,
+  fechavencimiento date,
+  documento varchar(30) not null default '',
+  debito numeric(14,2) not null default 0,
+  credito numeric(14,2) not null default 0
+);
+
+-- What an account owes on documents past their due date, less all it has paid.
+create function public.ft_saldo_vencido(varchar) returns numeric language sql stable as $$
+  select greatest(coalesce(sum(debito) filter (where fechavencimiento < current_date), 0) - coalesce(sum(credito), 0), 0)
+  from public.movimientosclientes where cuentacredito = $1
 $$;
 
 -- The credit customers that can be chosen for an order: active and not uncollectible.

@@ -27,6 +27,9 @@ namespace Mayoreo
             Application.SetCompatibleTextRenderingDefault(false);
             switch (pantalla)
             {
+                case "pedido":
+                    Application.Run(new frmPedidoVenta(conexion, sucursal));
+                    break;
                 case "sincronizar":
                     Application.Run(new frmSincronizadorDatosMayoreo(conexion));
                     break;
@@ -39,6 +42,7 @@ namespace Mayoreo
                     Console.WriteLine("Conectado a " + conexion.ConnectionString.Split(';')[0] + ".");
                     Console.WriteLine("Uso: Mayoreo.exe PANTALLA");
                     Console.WriteLine("Pantallas:");
+                    Console.WriteLine("  pedido        ingreso de pedidos");
                     Console.WriteLine("  sincronizar   descarga de los archivos para trabajar sin conexión");
                     Console.WriteLine("  etiquetas N   imprime las etiquetas de las cajas de la solicitud N");
                     conexion.Close();

@@ -8,27 +8,21 @@ namespace Mayoreo.Datasets
     /// </summary>
     public class dsConsultas : DataSet
     {
-        public ClienteCreditoDataTable ClienteCredito = new ClienteCreditoDataTable();
+        public DataTable ClienteCredito = new TablaTipada<DataRow>("ClienteCredito", "cuentacredito", typeof(string), "nombre", typeof(string));
         public ListaPrecioDataTable ListaPrecio = new ListaPrecioDataTable();
         public ListaPrecioEquivalentesDataTable ListaPrecioEquivalentes = new ListaPrecioEquivalentesDataTable();
-        public TablaTipada<querys_definidosRow> querys_definidos = new TablaTipada<querys_definidosRow>("querys_definidos", "query", typeof(string), "descripcionquery", typeof(string));
+        public DataTable querys_definidos = new TablaTipada<DataRow>("querys_definidos", "query", typeof(string), "descripcionquery", typeof(string));
         public TablaTipada<querys_detalleRow> querys_detalle = new TablaTipada<querys_detalleRow>("querys_detalle", "query", typeof(string),
             "codigoproducto_like", typeof(string), "marca_like", typeof(string), "descripcion_like", typeof(string), "oem_like", typeof(string));
+
+        public DataTable EstadosPedidos = new TablaTipada<DataRow>("EstadosPedidos", "estadopedido", typeof(string), "descripcion", typeof(string));
+        public DataTable vendedores = new TablaTipada<DataRow>("vendedores", "codigovendedor", typeof(string), "nombre", typeof(string));
 
         public dsConsultas()
         {
             DataSetName = "dsConsultas";
-            Tables.AddRange(new DataTable[] { ClienteCredito, ListaPrecio, ListaPrecioEquivalentes, querys_definidos, querys_detalle });
+            Tables.AddRange(new DataTable[] { ClienteCredito, ListaPrecio, ListaPrecioEquivalentes, querys_definidos, querys_detalle, EstadosPedidos, vendedores });
             Relations.Add(new DataRelation("FK_ListaPrecio_ListaPrecioEquivalentes", ListaPrecio.Columns["codigoproducto"], ListaPrecioEquivalentes.Columns["codigoproducto_base"], false));
-        }
-
-        public class ClienteCreditoDataTable : DataTable
-        {
-            public ClienteCreditoDataTable() : base("ClienteCredito")
-            {
-                Columns.Add("cuentacredito", typeof(string));
-                Columns.Add("nombre", typeof(string));
-            }
         }
 
         // The columns of a product line of the price list, after the key columns.
@@ -103,11 +97,6 @@ namespace Mayoreo.Datasets
             internal ListaPrecioEquivalentesRow(DataRowBuilder rb) : base(rb) { }
 
             public string codigoproducto_equivalente { get { return (string)this["codigoproducto_equivalente"]; } set { this["codigoproducto_equivalente"] = value; } }
-        }
-
-        public class querys_definidosRow : DataRow
-        {
-            internal querys_definidosRow(DataRowBuilder rb) : base(rb) { }
         }
 
         public class querys_detalleRow : DataRow

@@ -8,7 +8,6 @@ using Mayoreo.Clases;
 using Devart.Data.PostgreSql;
 using Galnelin.Core;
 using Mayoreo.Reporte;
-using Mayoreo.Control.AYUDA_TECNICA;
 using Infragistics.Win.UltraWinGrid;
 using Core.Clases.CajaDialogo;
 
@@ -1476,6 +1475,7 @@ namespace Mayoreo.Formulario
                         {
                             pedido.ModificarRegistro();
                             pedido.PedidoGenerado = true;
+                            pedido.EstadoPedido = "2";
                             PgSqlTransaction psTransaction = psConnection.BeginTransaction();
 
                                 try

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.Misc
@@ -92,7 +93,8 @@ namespace Infragistics.Win.UltraWinMaskedEdit
     public enum EditAsType { UseSpecifiedMask, String, Integer, Double, Currency, Date, Time, DateTime }
 
     /// <summary>
-    /// A text box with an input mask; Value is its text, or DBNull when empty.
+    /// A text box with an input mask whose '9's take one digit each; the mask's leading literal
+    /// text is kept. Value is the masked text, or DBNull while no digit is entered.
     /// </summary>
     public class UltraMaskedEdit : TextBox
     {
@@ -101,10 +103,35 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         public char PromptChar = '_';
         public event EventHandler ValueChanged;
 
+        private string Enmascarar(string texto)
+        {
+            if (string.IsNullOrEmpty(InputMask)) return texto;
+            int inicio = InputMask.IndexOf('9');
+            string prefijo = inicio < 0 ? InputMask : InputMask.Substring(0, inicio);
+            if (texto.StartsWith(prefijo)) texto = texto.Substring(prefijo.Length);
+            if (texto.Any(char.IsLetter)) return "";
+            string digitos = new string(texto.Where(char.IsDigit).ToArray());
+            int espacios = InputMask.Count(c => c == '9');
+            if (digitos.Length == 0) return "";
+            if (digitos.Length > espacios) digitos = digitos.Substring(digitos.Length - espacios);
+            System.Text.StringBuilder resultado = new System.Text.StringBuilder();
+            int siguiente = 0;
+            foreach (char c in InputMask) resultado.Append(c != '9' ? c : siguiente < digitos.Length ? digitos[siguiente++] : PromptChar);
+            return resultado.ToString();
+        }
+
+        public override string Text { get { return base.Text; } set { base.Text = Enmascarar(value ?? ""); } }
+
         public object Value
         {
-            get { return Text == "" ? (object)DBNull.Value : Text; }
+            get { string texto = Enmascarar(base.Text); return texto == "" ? (object)DBNull.Value : texto; }
             set { Text = value == null || value == DBNull.Value ? "" : Convert.ToString(value); }
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            base.Text = Enmascarar(base.Text);
+            base.OnLeave(e);
         }
 
         protected override void OnTextChanged(EventArgs e)

@@ -56,7 +56,11 @@ namespace Infragistics.Win.UltraWinEditors
 
         private Appearance apariencia = new Appearance();
 
-        public UltraNumericEditor() { TextAlign = HorizontalAlignment.Right; }
+        public UltraNumericEditor()
+        {
+            TextAlign = HorizontalAlignment.Right;
+            Text = "0";
+        }
 
         public Appearance Appearance { get { return apariencia; } set { apariencia = value; value.Aplicar(this); } }
 
@@ -152,6 +156,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public UltraOptionSet()
         {
+            WrapContents = false;
             Items.Cambiada += delegate { Armar(); };
         }
 
@@ -171,7 +176,7 @@ namespace Infragistics.Win.UltraWinEditors
             for (int i = 0; i < Items.Count; i++)
             {
                 int indice = i;
-                RadioButton boton = new RadioButton { Text = Items[i].DisplayText, AutoSize = true, Checked = i == marcado };
+                RadioButton boton = new RadioButton { Text = Items[i].DisplayText, AutoSize = true, Margin = Padding.Empty, Checked = i == marcado };
                 boton.CheckedChanged += delegate { if (boton.Checked) CheckedIndex = indice; };
                 Controls.Add(boton);
             }

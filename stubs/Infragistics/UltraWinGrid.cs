@@ -728,7 +728,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (tabla != null)
             {
                 tabla.RowChanged -= TablaCambiada; tabla.RowDeleted -= TablaCambiada; tabla.TableCleared -= TablaLimpia;
-                tabla.ColumnChanged -= ColumnaCambiada;
+                tabla.ColumnChanged -= ColumnaCambiada; tabla.Columns.CollectionChanged -= ColumnasCambiadas;
             }
             DataSet ds = fuente as DataSet;
             tabla = ds != null ? (miembro != null && ds.Tables.Contains(miembro) ? ds.Tables[miembro] : null)
@@ -736,7 +736,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (tabla != null)
             {
                 tabla.RowChanged += TablaCambiada; tabla.RowDeleted += TablaCambiada; tabla.TableCleared += TablaLimpia;
-                tabla.ColumnChanged += ColumnaCambiada;
+                tabla.ColumnChanged += ColumnaCambiada; tabla.Columns.CollectionChanged += ColumnasCambiadas;
             }
             cache.Clear();
             filaActiva = null; celdaActiva = null;
@@ -749,6 +749,9 @@ namespace Infragistics.Win.UltraWinGrid
         private void TablaLimpia(object sender, DataTableClearEventArgs e) { Refrescar(); }
 
         private void ColumnaCambiada(object sender, DataColumnChangeEventArgs e) { Repintar(); }
+
+        // A table filled for the first time after binding gets its columns then.
+        private void ColumnasCambiadas(object sender, CollectionChangeEventArgs e) { ArmarBandas(); Refrescar(); }
 
         // The bands are the designer's bands for the bound table and its child relations, with a
         // column for every data column the designer did not list.
@@ -1241,6 +1244,20 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         private int moviendoFoco;
+
+        // Entering the grid with no active row activates its first row.
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            if (moviendoFoco == 0 && ActiveRow == null && visibles.Count > 0) Mover(visibles, 0, null);
+        }
+
+        // The view shows no current cell while the grid has no active row.
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            BeginInvoke((MethodInvoker)delegate { if (filaActiva == null) try { CurrentCell = null; } catch (InvalidOperationException) { } });
+        }
 
         // The focus going to the cell editor and back is no entry into the grid.
         protected override void OnEnter(EventArgs e)

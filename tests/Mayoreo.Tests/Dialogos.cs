@@ -15,18 +15,31 @@ namespace Mayoreo.Tests
     {
         public static List<string> Vistos = new List<string>();
         public static DialogResult Respuesta = DialogResult.OK;
+        public static Action<Form> Preparar;
         private static Timer reloj;
+        private static readonly HashSet<Form> atendidos = new HashSet<Form>();
 
-        public static void Iniciar(DialogResult respuesta = DialogResult.OK)
+        /// <summary>
+        /// From now on each dialog is first handed to preparar, which may fill it and answer it;
+        /// one it leaves open gets the answer given here.
+        /// </summary>
+        public static void Iniciar(DialogResult respuesta = DialogResult.OK, Action<Form> preparar = null)
         {
             Vistos.Clear();
             Respuesta = respuesta;
+            Preparar = preparar;
             if (reloj != null) reloj.Dispose();
             reloj = new Timer { Interval = 30 };
             reloj.Tick += delegate
             {
-                foreach (Form dialogo in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                foreach (Form dialogo in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !atendidos.Contains(f)).ToList())
                 {
+                    atendidos.Add(dialogo);
+                    Form cerrado = dialogo;
+                    dialogo.VisibleChanged += delegate { if (!cerrado.Visible) atendidos.Remove(cerrado); };
+                    dialogo.DialogResult = DialogResult.None;
+                    if (Preparar != null && dialogo.GetType().Name != "MessageBoxForm") Preparar(dialogo);
+                    if (dialogo.DialogResult != DialogResult.None) continue;
                     FieldInfo texto = dialogo.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     Vistos.Add(texto != null ? (string)texto.GetValue(dialogo) : dialogo.Text);
                     dialogo.DialogResult = Respuesta;
