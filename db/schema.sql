@@ -79,7 +79,14 @@ create table mayoreo.pedidosdetalle (
   oem varchar(60),
   cantidad int not null,
   precioventa numeric(14,2) not null,
-  descuento numeric(14,2) not null default 0
+  descuento numeric(14,2) not null default 0,
+  cantidadasignado int not null default 0,
+  backorder int not null default 0,
+  cantidadfacturado int not null default 0,
+  listo_para_facturar int not null default 0,
+  cantidad_enviado_a_bodega int not null default 0,
+  precioventa_autorizado numeric(14,2),
+  descuento_autorizado numeric(14,2) not null default 0
 );
 
 -- The next order number, drawn on the server so that every station numbers from one sequence.
@@ -302,3 +309,92 @@ create table funciones.querybuilder_consultas_predefinidas_detalle (
   descripcion_like varchar(100),
   oem_like varchar(60)
 );
+
+-- The invoices and their lines.
+create table public.facturas (
+  numerofactura varchar(20) primary key,
+  sucursal varchar(5) not null,
+  fecha timestamp not null default localtimestamp,
+  pedidoid varchar(20) references mayoreo.pedidos,
+  cuentacredito varchar(20),
+  nombrecliente varchar(200) not null default '',
+  tipofactura int not null default 1,
+  total numeric(14,2) not null default 0,
+  nula boolean not null default false
+);
+
+create table public.facturasdetalle (
+  facturadetalleid serial primary key,
+  numerofactura varchar(20) not null references public.facturas,
+  codigoproducto varchar(30) not null,
+  cantidad int not null,
+  precio numeric(14,2) not null
+);
+
+-- The local orders that send an order's lines to the warehouse.
+create table mayoreo.pedidos_locales (
+  pedidolocalid serial primary key,
+  pedidoid varchar(20) not null references mayoreo.pedidos,
+  fecha timestamp not null default localtimestamp
+);
+
+create table mayoreo.pedidos_locales_detalle (
+  pedidolocalid int not null references mayoreo.pedidos_locales,
+  codigoproducto varchar(30) not null,
+  cantidad int not null
+);
+
+-- Requisitions: products asked from one branch for another.
+create table mayoreo.requisiciones (
+  requisicionid serial primary key,
+  referencia text not null default '',
+  pedidoid varchar(20),
+  sucursalorigen varchar(5) not null,
+  sucursaldestino varchar(5) not null,
+  fecha timestamp not null default localtimestamp
+);
+
+create table mayoreo.requisiciones_detalle (
+  requisicionid int not null references mayoreo.requisiciones,
+  codigoproducto varchar(30) not null,
+  cantidad int not null
+);
+
+-- Purchases on their way from the suppliers.
+create table public.compras_transito (
+  numero_pedido varchar(20) not null,
+  proveedor varchar(100) not null,
+  codigoproducto varchar(30) not null,
+  oem varchar(60) not null default '',
+  cantidad int not null,
+  fecha_llegada date
+);
+
+-- The permissions of each database user: one character a permission, 1 granted.
+create table public.usuarios_permisos (
+  usuario varchar(60) primary key,
+  permisos varchar(16) not null
+);
+
+-- The invoices of an order that carry a product, as one text.
+create function mayoreo.sp_devuelve_producto_en_facturas(varchar, varchar) returns text language sql stable as $$
+  select coalesce(string_agg('Factura ' || fac.numerofactura || ': ' || det.cantidad || ' unidad(es)', E'\n' order by fac.numerofactura), '')
+  from public.facturas fac join public.facturasdetalle det on det.numerofactura = fac.numerofactura
+  where fac.pedidoid = $1 and det.codigoproducto = $2 and not fac.nula
+$$;
+
+-- The lines of an order for its administration: ordered, assigned, pending and invoiced
+-- quantities, the stock of the wholesale branch, and the prices.
+create function mayoreo.sp_consulta_detalle_pedido_administracion(varchar)
+returns table (codigoproducto varchar, oem varchar, descripcion varchar, cantidadpedido int, inventario int, cantidadasignado int,
+               backorder int, cantidadfacturado int, textotooltip text, precioventa_original numeric, precioventa_autorizado numeric,
+               descuento_autorizado numeric, listo_para_facturar int, cantidad_enviado_a_bodega int)
+language sql stable as $$
+  select det.codigoproducto, det.oem, pro.descripcion, det.cantidad,
+         coalesce((select inv.cantidad from public.inventario inv where inv.codigoproducto = det.codigoproducto and inv.sucursal = '80'), 0),
+         det.cantidadasignado, det.backorder, det.cantidadfacturado, ''::text, det.precioventa,
+         coalesce(det.precioventa_autorizado, det.precioventa), det.descuento_autorizado, det.listo_para_facturar, det.cantidad_enviado_a_bodega
+  from mayoreo.pedidosdetalle det join public.producto pro on pro.codigoproducto = det.codigoproducto
+  where det.pedidoid = $1
+  order by det.codigoproducto
+$$;

@@ -1,10 +1,7 @@
 using Galnelin.Bodega;
 using Galnelin.Bodega.AdminProductos;
 using Galnelin.Bodega.AdminProductos.Componentes;
-using Galnelin.Bodega.AdmonPedidos;
-using Galnelin.Bodega.Formularios;
 using Galnelin.Bodega.V2.Compra.Componentes;
-using Galnelin.Bodega.V3.Compra.Componentes;
 using Galnelin.Core;
 using Galnelin.Core.Users_Login;
 using Core.Clases.CajaDialogo;
