@@ -21,7 +21,8 @@ create table public.localidades (
   correo_ventas varchar(100) not null default '',
   correo_sucursal varchar(100) not null default '',
   activa boolean not null default true,
-  impuesto numeric(5,2) not null default 15
+  impuesto numeric(5,2) not null default 15,
+  fecha_facturacion timestamp
 );
 insert into public.localidades (sucursal, descripcion) values
   ('00', 'BODEGA'), ('01', 'CBA'), ('04', 'SPS'), ('05', 'TEG'), ('80', 'MAYOREO');
@@ -80,9 +81,9 @@ create table mayoreo.pedidosdetalle (
   cantidad int not null,
   precioventa numeric(14,2) not null,
   descuento numeric(14,2) not null default 0,
-  cantidadasignado int not null default 0,
+  cantidad_asignada int not null default 0,
   backorder int not null default 0,
-  cantidadfacturado int not null default 0,
+  cantidad_facturada int not null default 0,
   listo_para_facturar int not null default 0,
   cantidad_enviado_a_bodega int not null default 0,
   precioventa_autorizado numeric(14,2),
@@ -106,6 +107,7 @@ create table public.clientescredito (
   fax varchar(50) not null default '',
   limitecredito numeric(14,2) not null default 0,
   creditohabilitado boolean not null default true,
+  mecanico varchar(100),
   activo boolean not null default true,
   es_incobrable boolean not null default false
 );
@@ -212,7 +214,7 @@ language sql stable as $$
   order by c.numero_caja
 $$;
 
--- The movements of the credit accounts: invoices owed (debito, with their due date) and
+-- The movements of the credit accounts: invoices owed (cargo, with their due date) and
 -- payments (credito).
 create table public.movimientosclientes (
   movimientoid serial primary key,
@@ -220,13 +222,13 @@ create table public.movimientosclientes (
   fecha date not null default current_date,
   fechavencimiento date,
   documento varchar(30) not null default '',
-  debito numeric(14,2) not null default 0,
+  cargo numeric(14,2) not null default 0,
   credito numeric(14,2) not null default 0
 );
 
 -- What an account owes on documents past their due date, less all it has paid.
 create function public.ft_saldo_vencido(varchar) returns numeric language sql stable as $$
-  select greatest(coalesce(sum(debito) filter (where fechavencimiento < current_date), 0) - coalesce(sum(credito), 0), 0)
+  select greatest(coalesce(sum(cargo) filter (where fechavencimiento < current_date), 0) - coalesce(sum(credito), 0), 0)
   from public.movimientosclientes where cuentacredito = $1
 $$;
 
@@ -317,9 +319,22 @@ create table public.facturas (
   fecha timestamp not null default localtimestamp,
   pedidoid varchar(20) references mayoreo.pedidos,
   cuentacredito varchar(20),
+  codigocliente varchar(20),
   nombrecliente varchar(200) not null default '',
+  rtn varchar(20),
+  tipo_documento int,
   tipofactura int not null default 1,
+  formapago int not null default 1,
+  diasplazo int not null default 0,
+  codigovendedor varchar(10),
+  subtotal numeric(14,2) not null default 0,
+  descuento numeric(14,2) not null default 0,
+  impuesto numeric(14,2) not null default 0,
   total numeric(14,2) not null default 0,
+  observaciones text,
+  tasacambio numeric(14,4) not null default 1,
+  origen int not null default 1,
+  tipofacturacion varchar(20),
   nula boolean not null default false
 );
 
@@ -327,9 +342,87 @@ create table public.facturasdetalle (
   facturadetalleid serial primary key,
   numerofactura varchar(20) not null references public.facturas,
   codigoproducto varchar(30) not null,
+  descripcion varchar(200) not null default '',
   cantidad int not null,
-  precio numeric(14,2) not null
+  precio numeric(14,2) not null,
+  descuento numeric(14,2) not null default 0,
+  subtotal numeric(14,2) not null default 0
 );
+
+create sequence public.facturas_numero;
+
+-- The next invoice number of a branch.
+create function public.sp_generar_numero_factura(varchar) returns varchar language sql as $$
+  select $1 || '-' || lpad(nextval('public.facturas_numero')::text, 8, '0') $$;
+
+-- The customers; 99X-99 is the walk-in customer of cash invoices.
+create table public.clientes (
+  codigocliente varchar(20) primary key,
+  nombre varchar(200) not null
+);
+insert into public.clientes values ('99X-99', 'CLIENTE DE CONTADO');
+
+create table public.tipo_documento_cliente (
+  tipo_documento_id int primary key,
+  descripcion varchar(50) not null,
+  nulo boolean not null default false
+);
+insert into public.tipo_documento_cliente values (1, 'RTN'), (2, 'IDENTIDAD'), (3, 'PASAPORTE');
+
+-- The global parameters: taxes and commissions in percent, and the invoice amount from which
+-- the buyer must be identified.
+create table public.parametros (
+  impuesto_ventas numeric(5,2) not null,
+  impuesto_comisiones numeric(5,2) not null,
+  comision_tarjetas numeric(5,2) not null,
+  comision_mecanico numeric(5,2) not null,
+  monto_requiere_identificacion numeric(14,2) not null
+);
+insert into public.parametros values (15, 12.5, 3.5, 2, 10000);
+
+create table public.monedas_cambio (
+  monedaorigen int not null,
+  monedadestino int not null,
+  tasa numeric(14,4) not null,
+  primary key (monedaorigen, monedadestino)
+);
+insert into public.monedas_cambio values (2, 1, 24.5);
+
+-- The sellers' commission rates by branch, price type and invoice type (1 cash, 2 credit).
+create table public.comisiones_vendedor (
+  sucursal varchar(5) not null,
+  tipoprecio int not null,
+  tipofactura int not null,
+  porcentaje numeric(5,2) not null,
+  primary key (sucursal, tipoprecio, tipofactura)
+);
+insert into public.comisiones_vendedor values ('80', 3, 1, 3), ('80', 3, 2, 2), ('80', 2, 1, 2), ('80', 2, 2, 1.5);
+
+create table public.comisiones_vendedores (
+  numerofactura varchar(20) not null references public.facturas,
+  codigovendedor varchar(10),
+  comision numeric(14,2) not null,
+  fecha timestamp not null,
+  escredito boolean not null
+);
+
+create table public.comisiones_mecanicos (
+  numerofactura varchar(20) not null references public.facturas,
+  mecanico varchar(100) not null,
+  comision numeric(14,2) not null
+);
+
+-- The vehicles each product fits.
+create table public.producto_aplicaciones (
+  codigoproducto varchar(30) not null references public.producto,
+  aplicacion varchar(200) not null
+);
+
+-- The seller commissions recorded for a range of invoices of a branch.
+create function funciones.generar_comisiones(varchar, varchar, varchar) returns numeric language sql stable as $$
+  select coalesce(sum(com.comision), 0) from public.comisiones_vendedores com join public.facturas fac on fac.numerofactura = com.numerofactura
+  where fac.numerofactura between $1 and $2 and fac.sucursal = $3
+$$;
 
 -- The local orders that send an order's lines to the warehouse.
 create table mayoreo.pedidos_locales (
@@ -392,9 +485,54 @@ returns table (codigoproducto varchar, oem varchar, descripcion varchar, cantida
 language sql stable as $$
   select det.codigoproducto, det.oem, pro.descripcion, det.cantidad,
          coalesce((select inv.cantidad from public.inventario inv where inv.codigoproducto = det.codigoproducto and inv.sucursal = '80'), 0),
-         det.cantidadasignado, det.backorder, det.cantidadfacturado, ''::text, det.precioventa,
+         det.cantidad_asignada, det.backorder, det.cantidad_facturada, ''::text, det.precioventa,
          coalesce(det.precioventa_autorizado, det.precioventa), det.descuento_autorizado, det.listo_para_facturar, det.cantidad_enviado_a_bodega
   from mayoreo.pedidosdetalle det join public.producto pro on pro.codigoproducto = det.codigoproducto
   where det.pedidoid = $1
   order by det.codigoproducto
 $$;
+
+-- The lines of an order to invoice: what the administrator assigned, and what stays pending.
+create function mayoreo.sp_consulta_detalle_factura_backorder(varchar)
+returns table (codigoproducto varchar, oem varchar, descripcion varchar, inventario int, cantidadasignada int, cantidadbackorder int,
+               precio numeric, descuento numeric, subtotal numeric)
+language sql stable as $$
+  select det.codigoproducto, det.oem, pro.descripcion,
+         coalesce((select inv.cantidad from public.inventario inv where inv.codigoproducto = det.codigoproducto and inv.sucursal = '80'), 0),
+         det.cantidad_asignada, greatest(det.cantidad - det.cantidad_facturada - det.cantidad_asignada, 0),
+         coalesce(det.precioventa_autorizado, det.precioventa), det.descuento_autorizado,
+         det.cantidad_asignada * (coalesce(det.precioventa_autorizado, det.precioventa) - det.descuento_autorizado)
+  from mayoreo.pedidosdetalle det join public.producto pro on pro.codigoproducto = det.codigoproducto
+  where det.pedidoid = $1
+  order by det.codigoproducto
+$$;
+
+-- Closes an order: what each line still lacks becomes its backorder, and goes to a new
+-- generated order that refers to it. Returns the new order's number, or NULL.
+create function mayoreo.sp_cerrar_pedido_venta(p_pedidoid varchar) returns varchar language plpgsql as $$
+declare
+  v_nuevo varchar;
+begin
+  update mayoreo.pedidosdetalle set backorder = greatest(cantidad - cantidad_facturada, 0), cantidad_asignada = 0 where pedidoid = p_pedidoid;
+  update mayoreo.pedidos set pedido_cerrado = true where pedidoid = p_pedidoid;
+  if exists (select 1 from mayoreo.pedidosdetalle where pedidoid = p_pedidoid and backorder > 0) then
+    v_nuevo := mayoreo.sp_generar_numero_pedido_mayoreo();
+    insert into mayoreo.pedidos (pedidoid, estadopedido, cuentacredito, nombrecliente, direccion, telefonos, fax, email, nombrecontacto,
+                                 celularcontacto, codigovendedor, observaciones, emailcontacto, pedido_generado, tipoprecio, tipofactura,
+                                 diasplazo, sucursal, tipopedido, pedidoreferenciaid)
+      select v_nuevo, '2', cuentacredito, nombrecliente, direccion, telefonos, fax, email, nombrecontacto, celularcontacto, codigovendedor,
+             observaciones, emailcontacto, true, tipoprecio, tipofactura, diasplazo, sucursal, 2, pedidoid
+      from mayoreo.pedidos where pedidoid = p_pedidoid;
+    insert into mayoreo.pedidosdetalle (pedidoid, codigoproducto, oem, cantidad, precioventa, descuento, precioventa_autorizado, descuento_autorizado)
+      select v_nuevo, codigoproducto, oem, backorder, precioventa, descuento, precioventa_autorizado, descuento_autorizado
+      from mayoreo.pedidosdetalle where pedidoid = p_pedidoid and backorder > 0;
+  end if;
+  return v_nuevo;
+end $$;
+
+-- The invoicing of an order ends here: it is marked invoiced and closed with its backorder.
+create function mayoreo.sp_llamar_funcion_cerrar_pedido_y_enviar_a_backorder(varchar) returns varchar language plpgsql as $$
+begin
+  update mayoreo.pedidos set pedido_facturado = true where pedidoid = $1;
+  return mayoreo.sp_cerrar_pedido_venta($1);
+end $$;

@@ -9,7 +9,6 @@ using Galnelin.Core;
 using Core.Clases.CajaDialogo;
 using Infragistics.Win.UltraWinGrid;
 using System.Configuration;
-using Galnelin.Bodega.V2.Facturacion.Clases;
 using Galnelin.Bodega.V2.Facturacion.Forms;
 using Mayoreo.Clases;
 

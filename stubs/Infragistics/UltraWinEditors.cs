@@ -134,6 +134,13 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
+        // Binding a list chooses no item, as with value-list items.
+        public new object DataSource
+        {
+            get { return base.DataSource; }
+            set { base.DataSource = value; SelectedIndex = -1; }
+        }
+
         public ValueListItem SelectedValueListItem { get { return SelectedItem as ValueListItem; } }
 
         protected override void OnSelectedIndexChanged(EventArgs e)

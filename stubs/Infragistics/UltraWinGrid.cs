@@ -1374,6 +1374,7 @@ namespace Infragistics.Win.UltraWinGrid
             base.DataSource = lista;
             if (!string.IsNullOrEmpty(mostrar)) DisplayMember = mostrar;
             if (!string.IsNullOrEmpty(valor)) ValueMember = valor;
+            SelectedIndex = -1;
         }
 
         public object Value

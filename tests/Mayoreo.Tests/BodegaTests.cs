@@ -22,7 +22,7 @@ namespace Mayoreo.Tests
                     ('BG-1', 'O-BG1', 'FAJA BG', 10, 11), ('BG-2', 'O-BG2', 'POLEA BG', 20, 22) on conflict do nothing;
                 update public.inventario set cantidad = case sucursal when '01' then 6 when '80' then 9 else 0 end where codigoproducto = 'BG-1';
                 insert into mayoreo.pedidos (pedidoid, nombrecliente, tipoprecio, estadopedido, pedido_generado) values (:p, 'TALLER BG', 3, '2', true);
-                insert into mayoreo.pedidosdetalle (pedidoid, codigoproducto, oem, cantidad, precioventa, cantidadfacturado, backorder) values
+                insert into mayoreo.pedidosdetalle (pedidoid, codigoproducto, oem, cantidad, precioventa, cantidad_facturada, backorder) values
                     (:p, 'BG-1', 'O-BG1', 5, 10, 2, 3), (:p, 'BG-2', 'O-BG2', 4, 20, 0, 0);
                 insert into public.facturas (numerofactura, sucursal, pedidoid) values ('FBG-' || :p, '80', :p);
                 insert into public.facturasdetalle (numerofactura, codigoproducto, cantidad, precio) values ('FBG-' || :p, 'BG-1', 2, 10);", pedido);

@@ -16,5 +16,15 @@ namespace Galnelin.Core
         {
             return Convert.ToDateTime(new PgSqlCommand("select localtimestamp", pConnection).ExecuteScalar());
         }
+
+        /// <summary>
+        /// The invoicing date of a branch: the date it has open, or the server's clock.
+        /// </summary>
+        public static DateTime FacturacionDate(ref PgSqlConnection pConnection, string pSucursal)
+        {
+            PgSqlCommand cmdFecha = new PgSqlCommand("select coalesce((select fecha_facturacion from public.localidades where sucursal = :sucursal), localtimestamp)", pConnection);
+            cmdFecha.Parameters.Add("sucursal", PgSqlType.VarChar).Value = pSucursal;
+            return Convert.ToDateTime(cmdFecha.ExecuteScalar());
+        }
     }
 }
