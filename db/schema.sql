@@ -428,7 +428,14 @@ $$;
 create table mayoreo.pedidos_locales (
   pedidolocalid serial primary key,
   pedidoid varchar(20) not null references mayoreo.pedidos,
-  fecha timestamp not null default localtimestamp
+  fecha timestamp not null default localtimestamp,
+  limite_excedido boolean not null default false,
+  saldo_vencido boolean not null default false,
+  usuario_autoriza varchar(60),
+  destino_factura int,
+  identificacion varchar(20),
+  nombrecliente varchar(200),
+  tipo_documento int
 );
 
 create table mayoreo.pedidos_locales_detalle (
@@ -535,4 +542,53 @@ create function mayoreo.sp_llamar_funcion_cerrar_pedido_y_enviar_a_backorder(var
 begin
   update mayoreo.pedidos set pedido_facturado = true where pedidoid = $1;
   return mayoreo.sp_cerrar_pedido_venta($1);
+end $$;
+
+-- Whether a credit account is over its limit, and whether it is uncollectible.
+create function public.ft_proc_retorna_limite_credito_excedido(varchar)
+returns table (limite_excedido boolean, es_incobrable boolean) language sql stable as $$
+  select cl.limitecredito > 0 and coalesce((select sum(mov.cargo) - sum(mov.credito) from public.movimientosclientes mov
+                                             where mov.cuentacredito = cl.cuentacredito), 0) > cl.limitecredito,
+         cl.es_incobrable
+  from public.clientescredito cl where cl.cuentacredito = $1
+$$;
+
+-- The log of the state changes of the orders.
+create table mayoreo.pedidos_cambios_estado (
+  pedidoid varchar(20) not null references mayoreo.pedidos,
+  estadopedido varchar(2) not null references mayoreo.pedidos_estados,
+  fechahora timestamp not null default localtimestamp,
+  usuario varchar(60) not null default current_user
+);
+
+-- Sets an order's state and logs the change.
+create function mayoreo.sp_registrar_cambio_estado_en_pedido(varchar, varchar) returns void language sql as $$
+  update mayoreo.pedidos set estadopedido = $2 where pedidoid = $1;
+  insert into mayoreo.pedidos_cambios_estado (pedidoid, estadopedido) values ($1, $2);
+$$;
+
+-- The reason written on the requisitions made for an order.
+create function mayoreo.sp_devuelve_texto_motivo_razon_requisicion(varchar, varchar, varchar) returns text language sql stable as $$
+  select 'PEDIDO MAYOREO No. ' || $1 || coalesce(nullif(' CUENTA ' || $2, ' CUENTA '), '') || ' CLIENTE ' || $3
+$$;
+
+-- Sends the assigned lines of an order to the warehouse as a local order, with the credit and
+-- fiscal data it was authorized with. Returns the local order's number.
+create function mayoreo.sp_generar_pedido_local_para_facturar_en_mayoreo_v2(p_pedidoid varchar, p_limite_exedido boolean, p_saldo_vencido boolean,
+    p_usuario_autoriza varchar, p_destino_factura int, p_df_identificacion varchar, p_df_nombrecliente varchar, p_tipo_documento int,
+    p_sistema_nuevo boolean) returns int language plpgsql as $$
+declare
+  v_local int;
+begin
+  insert into mayoreo.pedidos_locales (pedidoid, limite_excedido, saldo_vencido, usuario_autoriza, destino_factura, identificacion,
+                                       nombrecliente, tipo_documento)
+    values (p_pedidoid, p_limite_exedido, p_saldo_vencido, p_usuario_autoriza, p_destino_factura, p_df_identificacion, p_df_nombrecliente,
+            p_tipo_documento)
+    returning pedidolocalid into v_local;
+  insert into mayoreo.pedidos_locales_detalle (pedidolocalid, codigoproducto, cantidad)
+    select v_local, codigoproducto, cantidad_asignada from mayoreo.pedidosdetalle where pedidoid = p_pedidoid and cantidad_asignada > 0;
+  update mayoreo.pedidosdetalle set cantidad_enviado_a_bodega = cantidad_enviado_a_bodega + cantidad_asignada,
+                                    listo_para_facturar = listo_para_facturar + cantidad_asignada
+    where pedidoid = p_pedidoid and cantidad_asignada > 0;
+  return v_local;
 end $$;

@@ -30,6 +30,9 @@ namespace Mayoreo
                 case "pedido":
                     Application.Run(new frmPedidoVenta(conexion, sucursal));
                     break;
+                case "administrador":
+                    Application.Run(new frmAdministradorPedidos(conexion, sucursal, usuario));
+                    break;
                 case "bodega":
                     Application.Run(new ConsultaPedidoMayoreoSoloParaBodega(conexion, sucursal, usuario));
                     break;
@@ -46,6 +49,7 @@ namespace Mayoreo
                     Console.WriteLine("Uso: Mayoreo.exe PANTALLA");
                     Console.WriteLine("Pantallas:");
                     Console.WriteLine("  pedido        ingreso de pedidos");
+                    Console.WriteLine("  administrador administración de pedidos");
                     Console.WriteLine("  bodega        consulta de pedidos para bodega");
                     Console.WriteLine("  sincronizar   descarga de los archivos para trabajar sin conexión");
                     Console.WriteLine("  etiquetas N   imprime las etiquetas de las cajas de la solicitud N");

@@ -29,6 +29,9 @@ namespace Mayoreo.Datasets
         public class DetallePedidoRow : DataRow
         {
             internal DetallePedidoRow(DataRowBuilder rb) : base(rb) { }
+
+            public int cantidadasignado { get { return (int)this["cantidadasignado"]; } set { this["cantidadasignado"] = value; } }
+            public decimal descuento_autorizado { get { return (decimal)this["descuento_autorizado"]; } set { this["descuento_autorizado"] = value; } }
         }
     }
 }

@@ -6,13 +6,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Mayoreo.Clases;
-using Mayoreo.Modulos;
-using Mayoreo.Datos;
 using System.Data.SqlClient;
-using Bodega;
 using Mayoreo.Formulario;
 using Galnelin.Core;
-using Galnelin.Core.Clases.Msg;
 using Mayoreo.Datasets;
 using System.Drawing;
 using Galnelin;
@@ -177,7 +173,7 @@ namespace Mayoreo.Formulario
         {
             if (this.grdDetalle.ActiveCell != null)
             {
-                if (this.grdDetalle.ActiveCell.Column.Key == "descuento")
+                if (this.grdDetalle.ActiveCell.Column.Key == "descuento_autorizado")
                     if ((e.KeyChar == '%'))
                     {
                         // The '%' key is swallowed, so the cell text before it is read as the

@@ -11,8 +11,6 @@ using Galnelin.Core.Clases;
 using Galnelin.Core;
 using Galnelin.Bodega.V2.Compra.Componentes;
 using Galnelin.Bodega.V2.Facturacion.Forms;
-using Galnelin.Bodega.V2.ControlPrecios.Forms;
-using GrapeCity.ActiveReports.Viewer.Win;
 
 using Mayoreo.Controles;
 

@@ -141,6 +141,10 @@ namespace Infragistics.Win.UltraWinEditors
             set { base.DataSource = value; SelectedIndex = -1; }
         }
 
+        public new string ValueMember { get { return base.ValueMember; } set { base.ValueMember = value; SelectedIndex = -1; } }
+
+        public new string DisplayMember { get { return base.DisplayMember; } set { base.DisplayMember = value; SelectedIndex = -1; } }
+
         public ValueListItem SelectedValueListItem { get { return SelectedItem as ValueListItem; } }
 
         protected override void OnSelectedIndexChanged(EventArgs e)

@@ -915,7 +915,8 @@ namespace Infragistics.Win.UltraWinGrid
         private void ArmarColumnas()
         {
             List<UltraGridColumn> nuevas = BandasEnlazadas.Count == 0 ? new List<UltraGridColumn>()
-                : BandasEnlazadas[0].Columns.Where(c => !c.Hidden).OrderBy(c => c.Header.VisiblePosition).ToList();
+                : BandasEnlazadas[0].Columns.Where(c => !c.Hidden && !BandasEnlazadas[0].Groups.Any(g => g.Hidden && g.Key == c.RowLayoutColumnInfo.ParentGroupKey))
+                    .OrderBy(c => c.Header.VisiblePosition).ToList();
             if (nuevas.SequenceEqual(columnasVisibles) && base.Columns.Count == nuevas.Count) return;
             columnasVisibles = nuevas;
             base.Columns.Clear();
@@ -1008,6 +1009,7 @@ namespace Infragistics.Win.UltraWinGrid
                 datos[celda.Column.Key] = Convertir(valor, datos.Table.Columns[celda.Column.Key].DataType);
             else
                 noEnlazados[celda.Row.GetHashCode() + "|" + celda.Column.Key] = valor;
+            if (celda == CeldaEditada) editor.Text = textoOriginal = TextoParaEditar(valor);
             Repintar();
             if (EventManager.Habilitados && AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(celda));
             if (EventManager.Habilitados && AfterRowUpdate != null) AfterRowUpdate(this, new RowEventArgs(celda.Row));
@@ -1203,6 +1205,7 @@ namespace Infragistics.Win.UltraWinGrid
                 editor.TextChanged += EditorCambiado;
                 editor.Leave += delegate { Terminar(true); };
                 editor.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Escape) { Terminar(false); Focus(); } };
+                editor.KeyPress += delegate(object sender, KeyPressEventArgs e) { OnKeyPress(e); };
                 Controls.Add(editor);
             }
             FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(fila, Math.Max(0, fila - DisplayedRowCount(false) + 1)));

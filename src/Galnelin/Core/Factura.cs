@@ -45,7 +45,7 @@ namespace Galnelin.Core
         public string CambiosFiscales_NombreyApellidoCliente;
         public string CambiosFiscales_NumeroIdentificacionCliente;
         public object CambiosFiscales_TipoDocumentoCliente;
-        public string DestinoFiscal;
+        public int DestinoFiscal;
         public object Tipo_Documento;
         public FacturaDetalleCollection Detalle;
 
@@ -95,15 +95,16 @@ namespace Galnelin.Core
                 return false;
             }
             decimal dMontoIdentificacion = Convert.ToDecimal(new PgSqlCommand("select monto_requiere_identificacion from public.parametros", psConnection).ExecuteScalar());
-            if (pMonto >= dMontoIdentificacion && (pRtn == "" || pTipoIdentificacion == null || pTipoIdentificacion == DBNull.Value))
+            int iTipoDocumento = pTipoIdentificacion == null || pTipoIdentificacion == DBNull.Value || pTipoIdentificacion.ToString() == "" ? 0 : Convert.ToInt32(pTipoIdentificacion);
+            if (pMonto >= dMontoIdentificacion && (pRtn == "" || iTipoDocumento == 0))
             {
                 CajaDialogo.Error("Para facturar L " + dMontoIdentificacion.ToString("#,##0.00") + " o más debe ingresar la identificación del cliente y su tipo.");
                 return false;
             }
             NombreCliente = CambiosFiscales_NombreyApellidoCliente = pNombre;
             RTN_Cliente = CambiosFiscales_NumeroIdentificacionCliente = pRtn;
-            CambiosFiscales_TipoDocumentoCliente = Tipo_Documento = pTipoIdentificacion;
-            DestinoFiscal = "";
+            CambiosFiscales_TipoDocumentoCliente = Tipo_Documento = iTipoDocumento;
+            DestinoFiscal = 0;
             return true;
         }
 

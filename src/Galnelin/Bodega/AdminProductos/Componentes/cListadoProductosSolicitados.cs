@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Core.Clases.CajaDialogo;
 using Devart.Data.PostgreSql;
-using Mayoreo.Datasets;
 
 namespace Galnelin.Bodega.AdminProductos.Componentes
 {

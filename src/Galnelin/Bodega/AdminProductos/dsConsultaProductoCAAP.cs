@@ -1,6 +1,7 @@
 using System.Data;
+using Mayoreo.Datasets;
 
-namespace Mayoreo.Datasets
+namespace Galnelin.Bodega.AdminProductos
 {
     /// <summary>
     /// The quantities of products asked from other branches, before they become requisitions.
