@@ -42,7 +42,7 @@ namespace Devart.Data.PostgreSql
 
         public void Close() { Interna.Close(); }
 
-        public PgSqlTransaction BeginTransaction() { return new PgSqlTransaction(Interna.BeginTransaction()); }
+        public PgSqlTransaction BeginTransaction() { lock (this) return new PgSqlTransaction(Interna.BeginTransaction(), this); }
 
         public void Dispose() { Interna.Dispose(); }
     }
@@ -50,14 +50,15 @@ namespace Devart.Data.PostgreSql
     public class PgSqlTransaction
     {
         internal readonly NpgsqlTransaction Interna;
+        private readonly PgSqlConnection conexion;
 
-        internal PgSqlTransaction(NpgsqlTransaction transaccion) { Interna = transaccion; }
+        internal PgSqlTransaction(NpgsqlTransaction transaccion, PgSqlConnection conexionDueña) { Interna = transaccion; conexion = conexionDueña; }
 
-        public void Commit() { Interna.Commit(); }
+        public void Commit() { lock (conexion) Interna.Commit(); }
 
-        public void Rollback() { Interna.Rollback(); }
+        public void Rollback() { lock (conexion) Interna.Rollback(); }
 
-        public void Save(string nombre) { Interna.Save(nombre); }
+        public void Save(string nombre) { lock (conexion) Interna.Save(nombre); }
     }
 
     public class PgSqlParameter
@@ -120,11 +121,12 @@ namespace Devart.Data.PostgreSql
             return comando;
         }
 
-        public int ExecuteNonQuery() { using (NpgsqlCommand comando = CrearComando()) return comando.ExecuteNonQuery(); }
+        // The forms' workers share the screen's connection: one command at a time runs on it.
+        public int ExecuteNonQuery() { lock (Connection) using (NpgsqlCommand comando = CrearComando()) return comando.ExecuteNonQuery(); }
 
-        public object ExecuteScalar() { using (NpgsqlCommand comando = CrearComando()) return comando.ExecuteScalar(); }
+        public object ExecuteScalar() { lock (Connection) using (NpgsqlCommand comando = CrearComando()) return comando.ExecuteScalar(); }
 
-        public PgSqlDataReader ExecuteReader() { using (NpgsqlCommand comando = CrearComando()) return new PgSqlDataReader(comando.ExecuteReader()); }
+        public PgSqlDataReader ExecuteReader() { lock (Connection) using (NpgsqlCommand comando = CrearComando()) return new PgSqlDataReader(comando.ExecuteReader()); }
     }
 
     // The rows are read whole when the command runs, so that the connection is free for other
@@ -174,8 +176,9 @@ namespace Devart.Data.PostgreSql
         // NpgsqlDataAdapter opens a closed connection for the fill and closes it again.
         public int Fill(DataTable tabla)
         {
-            using (NpgsqlDataAdapter adaptador = new NpgsqlDataAdapter(SelectCommand.CrearComando()))
-                return adaptador.Fill(tabla);
+            lock (SelectCommand.Connection)
+                using (NpgsqlDataAdapter adaptador = new NpgsqlDataAdapter(SelectCommand.CrearComando()))
+                    return adaptador.Fill(tabla);
         }
     }
 }

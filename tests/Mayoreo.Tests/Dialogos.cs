@@ -16,6 +16,7 @@ namespace Mayoreo.Tests
         public static List<string> Vistos = new List<string>();
         public static DialogResult Respuesta = DialogResult.OK;
         public static Action<Form> Preparar;
+        public static Func<string, DialogResult> SegunTexto;
         private static Timer reloj;
         private static readonly HashSet<Form> atendidos = new HashSet<Form>();
 
@@ -23,11 +24,12 @@ namespace Mayoreo.Tests
         /// From now on each dialog is first handed to preparar, which may fill it and answer it;
         /// one it leaves open gets the answer given here.
         /// </summary>
-        public static void Iniciar(DialogResult respuesta = DialogResult.OK, Action<Form> preparar = null)
+        public static void Iniciar(DialogResult respuesta = DialogResult.OK, Action<Form> preparar = null, Func<string, DialogResult> segunTexto = null)
         {
             Vistos.Clear();
             Respuesta = respuesta;
             Preparar = preparar;
+            SegunTexto = segunTexto;
             if (reloj != null) reloj.Dispose();
             reloj = new Timer { Interval = 30 };
             reloj.Tick += delegate
@@ -41,8 +43,9 @@ namespace Mayoreo.Tests
                     if (Preparar != null && dialogo.GetType().Name != "MessageBoxForm") Preparar(dialogo);
                     if (dialogo.DialogResult != DialogResult.None) continue;
                     FieldInfo texto = dialogo.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Vistos.Add(texto != null ? (string)texto.GetValue(dialogo) : dialogo.Text);
-                    dialogo.DialogResult = Respuesta;
+                    string visto = texto != null ? (string)texto.GetValue(dialogo) : dialogo.Text;
+                    Vistos.Add(visto);
+                    dialogo.DialogResult = SegunTexto != null ? SegunTexto(visto) : Respuesta;
                 }
             };
             reloj.Start();
