@@ -101,6 +101,19 @@ namespace Infragistics.Win
 
     public delegate void UIElementEventHandler(object sender, UIElementEventArgs e);
 
+    /// <summary>
+    /// The forms' workers change controls from their own threads: such a change reaches the
+    /// control on the thread that owns its window.
+    /// </summary>
+    internal static class Hilos
+    {
+        public static void EnControl(Control control, MethodInvoker accion)
+        {
+            if (control.IsHandleCreated && control.InvokeRequired) control.BeginInvoke(accion);
+            else accion();
+        }
+    }
+
     public class Appearance
     {
         public Color BackColor;

@@ -9,6 +9,8 @@ namespace Infragistics.Win.Misc
     {
         private Appearance apariencia = new Appearance();
 
+        public override string Text { get { return base.Text; } set { Hilos.EnControl(this, delegate { base.Text = value; }); } }
+
         public Appearance Appearance { get { return apariencia; } set { apariencia = value; value.Aplicar(this); } }
     }
 
@@ -17,6 +19,8 @@ namespace Infragistics.Win.Misc
         private Appearance apariencia = new Appearance();
 
         public System.Drawing.Size ImageSize;
+
+        public new bool Enabled { get { return base.Enabled; } set { Hilos.EnControl(this, delegate { base.Enabled = value; }); } }
 
         public Appearance Appearance { get { return apariencia; } set { apariencia = value; value.Aplicar(this); } }
     }

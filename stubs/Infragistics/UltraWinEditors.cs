@@ -56,6 +56,8 @@ namespace Infragistics.Win.UltraWinEditors
 
         private Appearance apariencia = new Appearance();
 
+        public override string Text { get { return base.Text; } set { Hilos.EnControl(this, delegate { base.Text = value; }); } }
+
         public UltraNumericEditor()
         {
             TextAlign = HorizontalAlignment.Right;
@@ -256,5 +258,6 @@ namespace Infragistics.Win.UltraWinProgressBar
 {
     public class UltraProgressBar : ProgressBar
     {
+        public new int Value { get { return base.Value; } set { Hilos.EnControl(this, delegate { base.Value = value; }); } }
     }
 }

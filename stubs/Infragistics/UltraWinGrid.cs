@@ -28,7 +28,6 @@ namespace Infragistics.Win.UltraWinGrid
     public enum SelectType { Default, None, Single, Extended, SingleAutoDrag, ExtendedAutoDrag }
     public enum TabNavigation { NextCell, NextControl, NextControlOnLastCell }
     public enum ViewStyle { SingleBand, MultiBand }
-    public enum ViewStyleBand { Vertical, Horizontal, OutlookGroupBy }
     public enum UltraComboStyle { DropDown, DropDownList }
     public enum EventGroups { AllEvents, BeforeEvents, AfterEvents, InProgressEvents }
     public enum RefreshRow { FireInitializeRow, ReloadData, RefreshDisplay }
@@ -95,15 +94,11 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Hidden;
         public int Width;
         public string Format;
-        public string MaskInput;
         public ColumnStyle Style;
         public Activation CellActivation;
         public Appearance CellAppearance = new Appearance();
         public Appearance Appearance = new Appearance();
         public RowLayoutColumnInfo RowLayoutColumnInfo = new RowLayoutColumnInfo();
-        public DefaultableBoolean AllowRowFiltering;
-        public object ValueList;
-        public string NullText;
         public UltraGridBand Band;
         internal Type Tipo = typeof(object);
 
@@ -306,15 +301,10 @@ namespace Infragistics.Win.UltraWinGrid
         public AllowAddNew AllowAddNew;
         public DefaultableBoolean AllowDelete;
         public DefaultableBoolean AllowUpdate;
-        public DefaultableBoolean AllowRowFiltering;
-        public DefaultableBoolean AllowColMoving;
-        public DefaultableBoolean RowSelectors;
         public CellClickAction CellClickAction;
         public ColumnAutoSizeMode ColumnAutoSizeMode;
         public HeaderClickAction HeaderClickAction;
         public SelectType SelectTypeCell, SelectTypeCol, SelectTypeRow;
-        public int DefaultRowHeight, MinRowHeight;
-        public int CellPadding;
         public Activation CellActivation = Activation.AllowEdit;
     }
 
@@ -370,11 +360,6 @@ namespace Infragistics.Win.UltraWinGrid
         public ScrollStyle ScrollStyle;
         public TabNavigation TabNavigation;
         public ViewStyle ViewStyle;
-        public ViewStyleBand ViewStyleBand;
-        public int MaxColScrollRegions, MaxRowScrollRegions;
-        public Appearance CaptionAppearance = new Appearance();
-        public Appearance GroupByBox { get { return new Appearance(); } }
-        public EmbeddableElementDisplayStyle InterBandSpacing;
 
         public BandsCollection Bands { get { Grid.Sincronizar(); return Grid.BandasEnlazadas; } }
 
@@ -395,7 +380,6 @@ namespace Infragistics.Win.UltraWinGrid
         private Appearance apariencia;
         public UltraGridRow Row;
         public UltraGridColumn Column;
-        public object Tag;
         public Activation Activation = Activation.AllowEdit;
 
         internal UltraGridCell(UltraGridRow fila, UltraGridColumn columna) { Row = fila; Column = columna; }
@@ -431,8 +415,6 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public UltraGridBand Band { get { return Row.Band; } }
-
-        public bool IsInEditMode { get { return Row.Grid.CeldaEditada == this; } }
 
         public void Activate() { Row.Grid.ActiveCell = this; }
 
@@ -486,7 +468,6 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance RowSelectorAppearance = new Appearance();
         public bool Hidden;
         public bool Expanded;
-        public object Tag;
         internal bool Filtrada;
 
         internal UltraGridRow(UltraGrid grid, DataRow fila, UltraGridBand banda, UltraGridRow padre)
@@ -506,13 +487,9 @@ namespace Infragistics.Win.UltraWinGrid
             return Fila[clave];
         }
 
-        public object ListObject { get { return Fila; } }
-
         public int Index { get { return Grid.Hermanas(this).IndexOf(this); } }
 
         public int VisibleIndex { get { return Grid.Hermanas(this).Where(f => f.Visible).ToList().IndexOf(this); } }
-
-        public bool IsDataRow { get { return true; } }
 
         public bool IsFilteredOut { get { Grid.Sincronizar(); return Filtrada; } }
 
@@ -532,15 +509,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void ExpandAll() { Expanded = true; Grid.Refrescar(); }
 
-        public void CollapseAll() { Expanded = false; Grid.Refrescar(); }
-
         public void Refresh() { Grid.Repintar(); }
 
         public void Refresh(RefreshRow accion) { Grid.Repintar(); }
 
-        public void Delete() { Fila.Delete(); }
-
-        public bool Update() { return true; }
     }
 
     public class UltraGridChildBand
@@ -579,17 +551,12 @@ namespace Infragistics.Win.UltraWinGrid
 
         public int VisibleRowCount { get { return filas().Count(f => f.Visible); } }
 
-        public int FilteredInRowCount { get { return filas().Count(f => !f.Filtrada); } }
-
         public void Refresh(RefreshRow accion) { grid.Refrescar(); }
 
         public void Refresh(RefreshRow accion, bool recursivo) { grid.Refrescar(); }
 
         public void Refresh(RefreshRow accion, bool recursivo, bool soloFilasVisibles) { grid.Refrescar(); }
 
-        public void ExpandAll(bool recursivo) { foreach (UltraGridRow fila in filas()) fila.Expanded = true; grid.Refrescar(); }
-
-        public void CollapseAll(bool recursivo) { foreach (UltraGridRow fila in filas()) fila.Expanded = false; grid.Refrescar(); }
 
         public IEnumerator<UltraGridRow> GetEnumerator() { return filas().ToList().GetEnumerator(); }
 
@@ -647,11 +614,6 @@ namespace Infragistics.Win.UltraWinGrid
         public AfterUltraGridPerformActionEventArgs(UltraGridAction accion) { UltraGridAction = accion; }
     }
 
-    public class InitializeRowEventArgs : EventArgs
-    {
-        public UltraGridRow Row;
-        public bool ReInitialize;
-    }
 
     public delegate void CellEventHandler(object sender, CellEventArgs e);
     public delegate void CancelableCellEventHandler(object sender, CancelableCellEventArgs e);
@@ -660,7 +622,6 @@ namespace Infragistics.Win.UltraWinGrid
     public delegate void RowEventHandler(object sender, RowEventArgs e);
     public delegate void FilterRowEventHandler(object sender, FilterRowEventArgs e);
     public delegate void AfterUltraGridPerformActionEventHandler(object sender, AfterUltraGridPerformActionEventArgs e);
-    public delegate void InitializeRowEventHandler(object sender, InitializeRowEventArgs e);
 
     public class UltraGrid : DataGridView, ISupportInitialize
     {
@@ -683,18 +644,14 @@ namespace Infragistics.Win.UltraWinGrid
 
         public event CellEventHandler AfterCellUpdate;
         public event CellEventHandler CellChange;
-        public event CellEventHandler ClickCell;
         public event BeforeCellUpdateEventHandler BeforeCellUpdate;
-        public event CancelableCellEventHandler BeforeCellActivate;
         public event CancelableCellEventHandler BeforeCellListDropDown;
         public event DoubleClickCellEventHandler DoubleClickCell;
         public event RowEventHandler AfterRowUpdate;
         public event FilterRowEventHandler FilterRow;
         public event EventHandler AfterRowActivate;
-        public event EventHandler AfterCellActivate;
         public event AfterUltraGridPerformActionEventHandler AfterPerformAction;
         public event UIElementEventHandler MouseEnterElement;
-        public event InitializeRowEventHandler InitializeRow;
 
         public UltraGrid()
         {
@@ -720,8 +677,6 @@ namespace Infragistics.Win.UltraWinGrid
         public new string DataMember { get { return miembro; } set { miembro = value; Enlazar(); } }
 
         public new RowsCollection Rows { get { Sincronizar(); return new RowsCollection(this, () => { Sincronizar(); return filas; }); } }
-
-        public void SetDataBinding(object origen, string nombre) { fuente = origen; miembro = nombre; Enlazar(); }
 
         private void Enlazar()
         {
@@ -846,7 +801,6 @@ namespace Infragistics.Win.UltraWinGrid
             if (!cache.TryGetValue(datos, out fila) || fila.Band != banda)
             {
                 cache[datos] = fila = new UltraGridRow(this, datos, banda, padre);
-                if (InitializeRow != null) InitializeRow(this, new InitializeRowEventArgs { Row = fila });
             }
             return fila;
         }
@@ -985,7 +939,6 @@ namespace Infragistics.Win.UltraWinGrid
                 celdaActiva = value;
                 if (value != null) ActiveRow = value.Row;
                 EnVista(MostrarActiva);
-                if (AfterCellActivate != null && EventManager.Habilitados) AfterCellActivate(this, EventArgs.Empty);
             }
         }
 
@@ -1291,13 +1244,6 @@ namespace Infragistics.Win.UltraWinGrid
             base.OnCellDoubleClick(e);
             UltraGridCell celda = Celda(e.RowIndex, e.ColumnIndex);
             if (celda != null && DoubleClickCell != null) DoubleClickCell(this, new DoubleClickCellEventArgs(celda));
-        }
-
-        protected override void OnCellClick(DataGridViewCellEventArgs e)
-        {
-            base.OnCellClick(e);
-            UltraGridCell celda = Celda(e.RowIndex, e.ColumnIndex);
-            if (celda != null && ClickCell != null) ClickCell(this, new CellEventArgs(celda));
         }
 
         protected override void OnCellMouseEnter(DataGridViewCellEventArgs e)
