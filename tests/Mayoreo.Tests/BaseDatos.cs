@@ -8,6 +8,14 @@ namespace Mayoreo.Tests
     /// </summary>
     static class BaseDatos
     {
+        // The forms' workers build forms on pool threads. Without a Windows Forms context on them,
+        // a worker started there reports its end on the pool instead of to a thread that never
+        // pumps messages, so its IsBusy turns false.
+        static BaseDatos()
+        {
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+        }
+
         public static PgSqlConnection Abrir()
         {
             PgSqlConnection conexion = new PgSqlConnection(ConfigurationManager.ConnectionStrings["Mayoreo"].ConnectionString);

@@ -20,6 +20,11 @@ namespace Mayoreo.Tests
         private static Timer reloj;
         private static readonly HashSet<Form> atendidos = new HashSet<Form>();
 
+        static Dialogos()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+        }
+
         /// <summary>
         /// From now on each dialog is first handed to preparar, which may fill it and answer it;
         /// one it leaves open gets the answer given here.
