@@ -19,7 +19,6 @@ namespace Galnelin.Core
 
         public string NumeroFactura;
         public string Sucursal;
-        public string CAI;
         public string CodigoCliente;
         public string CuentaCredito;
         public string NombreCliente;
@@ -33,11 +32,6 @@ namespace Galnelin.Core
         public decimal Impuesto;
         public decimal Total;
         public string Observaciones;
-        public string NombreContacto;
-        public string Telefono;
-        public string Fax;
-        public string Celular;
-        public string Email;
         public string CodigoVendedor;
         public string NumeroPedidoVentaID;
         public ORIGEN_FACTURACION Origen_Facturacion;
@@ -61,7 +55,6 @@ namespace Galnelin.Core
                                     bool pExonerada, string pNombreContacto, int pFormaPago, string pTelefono, string pDireccion,
                                     string pFax, string pCelular, string pEmail, FacturaDetalleCollection pDetalle)
         {
-            CAI = pCAI;
             Sucursal = pSucursal;
             CodigoCliente = pCliente.CodigoCliente;
             CuentaCredito = pClienteCredito.Recuperado ? pClienteCredito.CuentaCredito : null;
@@ -74,12 +67,7 @@ namespace Galnelin.Core
             Impuesto = pImpuesto;
             Total = pTotal;
             Observaciones = pObservaciones;
-            NombreContacto = pNombreContacto;
             FormaPago = pFormaPago;
-            Telefono = pTelefono;
-            Fax = pFax;
-            Celular = pCelular;
-            Email = pEmail;
             Detalle = pDetalle;
         }
 
@@ -155,7 +143,6 @@ namespace Galnelin.Core
         public decimal Precio;
         public decimal Descuento;
         public decimal SubTotal;
-        public int TipoPrecio;
     }
 
     public class FacturaDetalleCollection : List<FacturaDetalle>
@@ -250,11 +237,9 @@ namespace Galnelin.Core
     public class CotizacionDetalle
     {
         public Producto Producto;
-        public string Sucursal;
         public int Cantidad;
         public decimal Descuento;
         public decimal Precio;
-        public int TipoPrecio;
 
         public CotizacionDetalle(PgSqlConnection pConnection)
         {
@@ -263,12 +248,10 @@ namespace Galnelin.Core
         public void AgregarRegistro(string pNumeroCotizacion, string pSucursal, Producto pProducto, int pCantidad, decimal pDescuento,
                                     decimal pPrecio, string pObservacion, int pTipoPrecio, int pLinea)
         {
-            Sucursal = pSucursal;
             Producto = pProducto;
             Cantidad = pCantidad;
             Descuento = pDescuento;
             Precio = pPrecio;
-            TipoPrecio = pTipoPrecio;
         }
     }
 
@@ -286,7 +269,7 @@ namespace Galnelin.Core
             FacturaDetalleCollection lineas = new FacturaDetalleCollection(pConnection);
             foreach (CotizacionDetalle cotizada in this)
                 lineas.Add(new FacturaDetalle { CodigoProducto = cotizada.Producto.CodigoProducto, Descripcion = cotizada.Producto.Descripcion,
-                    Cantidad = cotizada.Cantidad, Precio = cotizada.Precio, Descuento = cotizada.Descuento, TipoPrecio = cotizada.TipoPrecio,
+                    Cantidad = cotizada.Cantidad, Precio = cotizada.Precio, Descuento = cotizada.Descuento,
                     SubTotal = cotizada.Cantidad * (cotizada.Precio - cotizada.Descuento) });
             return lineas;
         }

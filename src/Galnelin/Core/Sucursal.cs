@@ -11,7 +11,6 @@ namespace Galnelin.Core
         private PgSqlConnection psConnection;
 
         public string NumSucursal;
-        public string Descripcion;
         public decimal Impuesto;
 
         public Sucursal(PgSqlConnection pConnection)
@@ -21,15 +20,14 @@ namespace Galnelin.Core
 
         public bool RecuperarRegistro(string pSucursal)
         {
-            PgSqlCommand cmdSelect = new PgSqlCommand("select sucursal, descripcion, impuesto from public.localidades where sucursal = :sucursal", psConnection);
+            PgSqlCommand cmdSelect = new PgSqlCommand("select sucursal, impuesto from public.localidades where sucursal = :sucursal", psConnection);
             cmdSelect.Parameters.Add("sucursal", PgSqlType.VarChar).Value = pSucursal;
             PgSqlDataReader myReader = cmdSelect.ExecuteReader();
             bool Recuperado = myReader.Read();
             if (Recuperado)
             {
                 NumSucursal = myReader.GetString(0);
-                Descripcion = myReader.GetString(1);
-                Impuesto = myReader.GetDecimal(2);
+                Impuesto = myReader.GetDecimal(1);
             }
             myReader.Close();
             return Recuperado;
