@@ -1255,11 +1255,12 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         // The row header of a row with child rows shows + or -, and a click on it opens or
-        // closes them.
-        protected override void OnRowHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+        // closes them. Mono's DataGridView tells of a click on a row header only to OnMouseDown.
+        protected override void OnMouseDown(MouseEventArgs e)
         {
-            base.OnRowHeaderMouseClick(e);
-            UltraGridRow fila = Visible(e.RowIndex);
+            base.OnMouseDown(e);
+            HitTestInfo prueba = HitTest(e.X, e.Y);
+            UltraGridRow fila = prueba.Type == DataGridViewHitTestType.RowHeader ? Visible(prueba.RowIndex) : null;
             if (fila != null && fila.ParentRow == null && fila.HasChild()) { fila.Expanded = !fila.Expanded; Refrescar(); }
         }
 

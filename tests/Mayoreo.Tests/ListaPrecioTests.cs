@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 using Infragistics.Win.UltraWinEditors;
@@ -21,13 +22,16 @@ namespace Mayoreo.Tests
                     ('LP-2', 'O-LP2', 'BALINERA LP', 'SKF', 40, 45, true, true),
                     ('LP-3', 'O-LP3', 'CATALOGO LP', 'SKF', 10, 11, true, false),
                     ('LP-9', 'O-LP9', 'ZZZ NO FACTURABLE LP', 'SKF', 5, 6, false, true);
+                update public.producto set informacion_adicional = 'USAR CON BASE LP' where codigoproducto = 'LP-1';
                 insert into public.producto_equivalente values ('LP-1', 'LP-2');");
             return conexion;
         }
 
-        static frmListaPrecio Abrir(PgSqlConnection conexion, TipoPrecio tipo)
+        static frmListaPrecio Abrir(PgSqlConnection conexion, TipoPrecio tipo, bool comoElPedido = false)
         {
             frmListaPrecio lista = new frmListaPrecio(conexion, tipo, "80");
+            // frmPedidoVenta closes the list's connection right after making it.
+            if (comoElPedido) conexion.Close();
             lista.Show();
             Assert.True(Dialogos.Esperar(() => !lista.bkgwCargarListaProductos.IsBusy && !lista.bkgwColorearPrimeraLineaProductos.IsBusy
                 && !lista.bkgwCargarListaProductosEquivalentes.IsBusy && lista.grdDetalle.Rows.Count > 0));
@@ -59,6 +63,21 @@ namespace Mayoreo.Tests
             Assert.Equal(45m, Fila(flota, "LP-1").ChildBands[0].Rows.Single().Cells["precioventa"].Value);
             flota.Dispose();
             conexion.Close();
+        }
+
+        [Fact]
+        public void LaInformacionDeUnProductoSeAbreConLaConexionDeLaListaCerrada()
+        {
+            frmListaPrecio lista = Abrir(Preparar(), TipoPrecio.Mayorista, true);
+            DataGridView vista = lista.grdDetalle;
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vista,
+                new object[] { new DataGridViewCellEventArgs(vista.Columns["iti"].Index, Fila(lista, "LP-1").VisibleIndex) });
+            Form ventana = Application.OpenForms.Cast<Form>().Single(f => f.Name == "frmPantallaInformacionAdicionalProducto");
+            Assert.Equal("Información Adicional del Producto LP-1", ventana.Text);
+            Assert.Contains("AMORTIGUADOR LP", ventana.Controls["txtInformacion"].Text);
+            Assert.Contains("USAR CON BASE LP", ventana.Controls["txtInformacion"].Text);
+            ventana.Dispose();
+            lista.Dispose();
         }
 
         [Fact]

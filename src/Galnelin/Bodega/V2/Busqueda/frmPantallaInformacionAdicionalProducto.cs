@@ -16,12 +16,16 @@ namespace Galnelin.Bodega.V2.Busqueda
                 from public.producto pro where pro.codigoproducto = :codigoproducto", pConnection);
             cmdSelect.Parameters.Add("codigoproducto", PgSqlType.VarChar).Value = pCodigoProducto;
             cmdSelect.Parameters.Add("sucursal", PgSqlType.VarChar).Value = pSucursal;
-            PgSqlDataReader myReader = cmdSelect.ExecuteReader();
+            // The adapter opens a closed connection for the read and closes it again.
+            DataTable datos = new DataTable();
+            new PgSqlDataAdapter(cmdSelect).Fill(datos);
             string texto = "";
-            if (myReader.Read())
-                texto = myReader.GetString(0) + " - " + myReader.GetString(1) + "\r\nMarca: " + myReader.GetString(2) + "   OEM: " + myReader.GetString(3)
-                    + "\r\nExistencia en sucursal " + pSucursal + ": " + myReader.GetString(5) + "\r\n\r\n" + myReader.GetString(4);
-            myReader.Close();
+            if (datos.Rows.Count > 0)
+            {
+                DataRow fila = datos.Rows[0];
+                texto = fila[0] + " - " + fila[1] + "\r\nMarca: " + fila[2] + "   OEM: " + fila[3]
+                    + "\r\nExistencia en sucursal " + pSucursal + ": " + fila[5] + "\r\n\r\n" + fila[4];
+            }
 
             Text = "Información Adicional del Producto " + pCodigoProducto;
             Name = "frmPantallaInformacionAdicionalProducto";
