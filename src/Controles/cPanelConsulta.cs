@@ -30,7 +30,9 @@ namespace Mayoreo.Controles
                 cmdSelect.Parameters.Add((string)parametros[i], PgSqlType.VarChar).Value = parametros[i + 1];
             DataTable datos = new DataTable("Datos");
             new PgSqlDataAdapter(cmdSelect).Fill(datos);
-            if (InvokeRequired) Invoke((MethodInvoker)delegate { Mostrar(datos); }); else Mostrar(datos);
+            // A worker hands the rows to the panel's thread and does not wait for it: a panel
+            // closed before it shows them would otherwise hold the worker for good.
+            if (InvokeRequired) BeginInvoke((MethodInvoker)delegate { Mostrar(datos); }); else Mostrar(datos);
         }
 
         private void Mostrar(DataTable datos)
