@@ -910,7 +910,11 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridRow visible = Visible(fila);
             if (visible == null || columna < 0 || columna >= base.Columns.Count) return null;
             string clave = base.Columns[columna].Name;
-            return visible.Band.Columns.Exists(clave) ? visible.Cells[clave] : null;
+            if (visible.Band.Columns.Exists(clave)) return visible.Cells[clave];
+            // A child band's column that its layout puts where the first band puts this one, under another key.
+            int origen = columnasVisibles[columna].RowLayoutColumnInfo.OriginX;
+            UltraGridColumn enSuLugar = visible.Band.Columns.FirstOrDefault(c => !c.Hidden && c.RowLayoutColumnInfo.OriginX == origen);
+            return enSuLugar != null ? visible.Cells[enSuLugar] : null;
         }
 
         public UltraGridRow ActiveRow
