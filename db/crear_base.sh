@@ -4,6 +4,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 if ! pg_lsclusters -h | grep -q online; then
+  # A cluster that is down holds no socket: a lock left by a machine restored from a snapshot is stale.
+  rm -f /var/run/postgresql/.s.PGSQL.5432.lock
   pg_ctlcluster 15 main start
 fi
 psql_pg() { su postgres -c "psql -v ON_ERROR_STOP=1 -qAt $*"; }
