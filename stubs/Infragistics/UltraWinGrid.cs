@@ -868,9 +868,14 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void ArmarColumnas()
         {
+            // A group layout shows its columns group by group, each group's by its own place in it;
+            // the columns that no group places follow.
+            Func<UltraGridColumn, UltraGridGroup> grupo = c => BandasEnlazadas[0].RowLayoutStyle != RowLayoutStyle.GroupLayout ? null
+                : BandasEnlazadas[0].Groups.FirstOrDefault(g => g.Key == c.RowLayoutColumnInfo.ParentGroupKey);
             List<UltraGridColumn> nuevas = BandasEnlazadas.Count == 0 ? new List<UltraGridColumn>()
                 : BandasEnlazadas[0].Columns.Where(c => !c.Hidden && !BandasEnlazadas[0].Groups.Any(g => g.Hidden && g.Key == c.RowLayoutColumnInfo.ParentGroupKey))
-                    .OrderBy(c => c.Header.VisiblePosition).ToList();
+                    .OrderBy(c => grupo(c) == null ? 1 : 0).ThenBy(c => grupo(c) == null ? 0 : grupo(c).RowLayoutGroupInfo.OriginX)
+                    .ThenBy(c => grupo(c) == null ? 0 : c.RowLayoutColumnInfo.OriginX).ThenBy(c => c.Header.VisiblePosition).ToList();
             if (nuevas.SequenceEqual(columnasVisibles) && base.Columns.Count == nuevas.Count) return;
             columnasVisibles = nuevas;
             base.Columns.Clear();
@@ -1104,13 +1109,19 @@ namespace Infragistics.Win.UltraWinGrid
 
         // Enter and Tab, and the function keys while a cell is edited, go to the grid's KeyDown
         // as they would with the grid itself focused; the form's handler moves through the grid.
+        // The DataGridView's own key handling moves nothing more after Enter, nor after a key
+        // that the handler marked handled.
+        private bool soloKeyDown;
+
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             Keys tecla = keyData & Keys.KeyCode;
             if (tecla == Keys.Enter || tecla == Keys.Tab || CeldaEditada != null && tecla >= Keys.F1 && tecla <= Keys.F24)
             {
                 KeyEventArgs argumentos = new KeyEventArgs(keyData);
-                OnKeyDown(argumentos);
+                soloKeyDown = tecla == Keys.Enter;
+                try { OnKeyDown(argumentos); }
+                finally { soloKeyDown = false; }
                 if (tecla != Keys.Tab || argumentos.Handled || argumentos.SuppressKeyPress) return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
@@ -1128,6 +1139,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
+            if (soloKeyDown || e.Handled) return true;
             bool procesada = base.ProcessDataGridViewKey(e);
             UltraGridCell celda = CurrentCell == null ? null : Celda(CurrentCell.RowIndex, CurrentCell.ColumnIndex);
             if (celda != null && celda != celdaActiva) ActiveCell = celda;
