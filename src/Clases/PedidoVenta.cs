@@ -104,51 +104,56 @@ namespace Mayoreo.Clases
             // false even when an earlier load succeeded. The other fields keep the values they
             // already had.
             Recuperado = false;
-            if (myReader.Read())
+            try
             {
-                //ASIGNAN LOS VALORES
-                NumeroPedido = myReader.GetString(0);
-                FechaHora = myReader.GetDateTime(1);
-                EstadoPedido = myReader.GetString(2);
-                CuentaCredito = myReader.GetString(3);
-                NombreCliente = myReader.GetString(4);
-                Direccion = myReader.GetString(5);
-                Telefono = myReader.GetString(6);
-                Fax = myReader.GetString(7);
-                Email = myReader.GetString(8);
-                NombreContacto = myReader.GetString(9);
-                CelularContacto = myReader.GetString(10);
-                // The vendor code is trimmed because it is used below as the key to load the
-                // Vendedor.
-                CodigoVendedor = myReader.GetString(11).Trim();
-                Observaciones = myReader.GetString(12);
-                EmailContacto = myReader.GetString(13);
-                PedidoGenerado = myReader.GetBoolean(14);
-                // The stored integer is cast straight to the enum with no range check. A number
-                // that no member defines still produces a value, just one with no name.
-                TipoPrecio = (Herramientas.TipoPrecio)myReader.GetInt32(15);
-                PedidoFacturado = myReader.GetBoolean(16);
-                Nulo = myReader.GetBoolean(17);
-                TipoFactura = (Galnelin.Core.Tools.TiposFactura)myReader.GetInt32(18);
-                DiasPlazo = myReader.GetInt32(19);
-                Sucursal = myReader.GetString(20);
-                PedidoCerrado = myReader.GetBoolean(21);
-                TipoPedido = (TipoPedidoVenta)myReader.GetInt32(22);
-                PedidoID_Referencia = myReader.GetString(23);
+                if (myReader.Read())
+                {
+                    //ASIGNAN LOS VALORES
+                    NumeroPedido = myReader.GetString(0);
+                    FechaHora = myReader.GetDateTime(1);
+                    EstadoPedido = myReader.GetString(2);
+                    CuentaCredito = Convert.ToString(myReader.GetValue(3));
+                    NombreCliente = myReader.GetString(4);
+                    Direccion = myReader.GetString(5);
+                    Telefono = myReader.GetString(6);
+                    Fax = myReader.GetString(7);
+                    Email = myReader.GetString(8);
+                    NombreContacto = myReader.GetString(9);
+                    CelularContacto = myReader.GetString(10);
+                    // The vendor code is trimmed because it is used below as the key to load the
+                    // Vendedor.
+                    CodigoVendedor = myReader.GetString(11).Trim();
+                    Observaciones = myReader.GetString(12);
+                    EmailContacto = myReader.GetString(13);
+                    PedidoGenerado = myReader.GetBoolean(14);
+                    // The stored integer is cast straight to the enum with no range check. A number
+                    // that no member defines still produces a value, just one with no name.
+                    TipoPrecio = (Herramientas.TipoPrecio)myReader.GetInt32(15);
+                    PedidoFacturado = myReader.GetBoolean(16);
+                    Nulo = myReader.GetBoolean(17);
+                    TipoFactura = (Galnelin.Core.Tools.TiposFactura)myReader.GetInt32(18);
+                    DiasPlazo = myReader.GetInt32(19);
+                    Sucursal = myReader.GetString(20);
+                    PedidoCerrado = myReader.GetBoolean(21);
+                    TipoPedido = (TipoPedidoVenta)myReader.GetInt32(22);
+                    PedidoID_Referencia = Convert.ToString(myReader.GetValue(23));
 
-                // The vendor details are loaded only when the order row exists. On a miss,
-                // Vendedor_Datos keeps its previous value, which may be null.
-                Vendedor_Datos = new Vendedor(ref psConnection);
-                Vendedor_Datos.RecuperarRegistro(this.CodigoVendedor);
+                    // The vendor details are loaded only when the order row exists. On a miss,
+                    // Vendedor_Datos keeps its previous value, which may be null.
+                    Vendedor_Datos = new Vendedor(ref psConnection);
+                    Vendedor_Datos.RecuperarRegistro(this.CodigoVendedor);
 
 
 
-                Recuperado = true;
+                    Recuperado = true;
+                }
             }
-
-            // The reader is closed before returning so the shared connection can run the next
-            // command. An exception thrown while reading skips this line.
-            myReader.Close();
+            finally
+            {
+                // The reader is closed before returning, also when reading throws, so the shared
+                // connection can run the next command.
+                myReader.Close();
+            }
 
             return Recuperado;
         }
@@ -247,8 +252,7 @@ namespace Mayoreo.Clases
                     cmdSave.Parameters.Add("estadopedido", PgSqlType.VarChar).Value = EstadoPedido;
                     // An empty or null credit account is stored as SQL NULL rather than as an
                     // empty string, so a cash order has no account value in the row.
-                    // RecuperarRegistro reads this column with GetString, so it expects a value
-                    // here when the row is loaded back.
+                    // RecuperarRegistro reads that NULL back as an empty string.
                     if (this.CuentaCredito != null && this.CuentaCredito != "")
                         cmdSave.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value = CuentaCredito;
                     else

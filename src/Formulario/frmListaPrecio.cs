@@ -1843,7 +1843,7 @@ namespace Mayoreo.Formulario
                     {
                         if (this.grdDetalle.ActiveRow != null)
                         {
-                            switch (grdDetalle.ActiveCell.Column.Key)
+                            switch (grdDetalle.ActiveCell != null ? grdDetalle.ActiveCell.Column.Key : "")
                             {
                                 case "precioventa":
                                     this.grdDetalle.ActiveRow.Activate();
@@ -1890,6 +1890,9 @@ namespace Mayoreo.Formulario
                         {
                             if (this.grdDetalle.ActiveCell != null)
                             {
+                                // False once the quantity of the grid's last visible row, which
+                                // may be an equivalent, has no next row to go to.
+                                bool bAvanzo = true;
                                 switch (grdDetalle.ActiveCell.Column.Key)
                                 {
                                     case "precioventa":
@@ -1900,7 +1903,7 @@ namespace Mayoreo.Formulario
                                         this.grdDetalle.PerformAction(UltraGridAction.EnterEditMode);
                                         break;
                                     case "cantidadpedido":
-                                        this.grdDetalle.PerformAction(UltraGridAction.NextRow);
+                                        bAvanzo = this.grdDetalle.PerformAction(UltraGridAction.NextRow);
                                         this.grdDetalle.ActiveRow.Activate();
                                         this.grdDetalle.ActiveRow.Cells["precioventa"].Activate();
                                         this.grdDetalle.PerformAction(UltraGridAction.EnterEditMode);
@@ -1913,8 +1916,8 @@ namespace Mayoreo.Formulario
                                 }
 
                                 // Repeats the Enter step while the row reached is not facturable,
-                                // so those rows are stepped over.
-                                if (this.grdDetalle.ActiveRow.VisibleIndex != this.grdDetalle.Rows.VisibleRowCount - 1 && !(bool)this.grdDetalle.ActiveRow.Cells["facturable"].Value)
+                                // so those rows are stepped over, up to the last row.
+                                if (bAvanzo && this.grdDetalle.ActiveRow.VisibleIndex != this.grdDetalle.Rows.VisibleRowCount - 1 && !(bool)this.grdDetalle.ActiveRow.Cells["facturable"].Value)
                                 {
 
                                     this.grdDetalle_KeyDown(sender, new KeyEventArgs(Keys.Enter));
@@ -2280,18 +2283,22 @@ namespace Mayoreo.Formulario
                         }
                         else
                         {
-                            // Besides colouring, each facturable row's sale price is set to its
-                            // list price for the current type.
-                            switch ((TipoPrecio)opTipoPrecio.Value)
+                            // Besides colouring, each facturable row not yet ordered gets its list
+                            // price for the current type as sale price; an ordered row keeps its
+                            // price.
+                            if ((int)row.Cells["cantidadpedido"].Value == 0)
                             {
-                                case TipoPrecio.Flota:
-                                    row.Cells["precioventa"].Value = row.Cells["precioflota"].Value;
-                                    break;
-                                case TipoPrecio.Mayorista:
-                                    row.Cells["precioventa"].Value = row.Cells["preciomayorista"].Value;
-                                    break;
-                                default:
-                                    break;
+                                switch ((TipoPrecio)opTipoPrecio.Value)
+                                {
+                                    case TipoPrecio.Flota:
+                                        row.Cells["precioventa"].Value = row.Cells["precioflota"].Value;
+                                        break;
+                                    case TipoPrecio.Mayorista:
+                                        row.Cells["precioventa"].Value = row.Cells["preciomayorista"].Value;
+                                        break;
+                                    default:
+                                        break;
+                                }
                             }
 
                             switch ((TipoPrecio)opTipoPrecio.Value)
@@ -2694,7 +2701,8 @@ namespace Mayoreo.Formulario
 
         /// <summary>
         /// Steps 1 and 3 run here in that order. The equivalents load (step 2) starts only after
-        /// both have filled the dataset.
+        /// both have filled the dataset and the colouring started in step 1 has ended, so the two
+        /// workers never walk the grid at once. Listeners hear of the end in RunWorkerCompleted.
         /// </summary>
         private void bkgwCargarListaProductos_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -2703,13 +2711,9 @@ namespace Mayoreo.Formulario
             CargarQuerys();
 
 
-
+            while (bkgwColorearPrimeraLineaProductos.IsBusy) System.Threading.Thread.Sleep(20);
             bkgwCargarListaProductosEquivalentes.RunWorkerAsync();
             imgLoading.Visible = false;
-            // Handlers run on the worker thread, and the equivalents load started above may still
-            // be running when they do.
-            if (TermineCargaProductos != null)
-            { TermineCargaProductos(sender, e); }
         }
     }
 }

@@ -316,9 +316,9 @@ namespace Mayoreo.Formulario
 
 
                             }
-                            catch (Exception)
+                            catch (Exception exc)
                             {
-                                
+                                CajaDialogo.Error("No se pudo cargar el producto " + DetalleRow.codigoproducto + " en la lista de precios.\n" + exc.Message);
                             }
                             pSqlConnection.Close();
                         }
@@ -471,6 +471,7 @@ namespace Mayoreo.Formulario
                         AsignacionClienteExistente(sender, e);
                         break;
                     case 1:
+                        opTipoFactura.Value = 1;
                         txtCuentaCredito.Value = DBNull.Value;
                         txtNombreCliente.Value = DBNull.Value;
                         txtDireccionCompleta.Value = DBNull.Value;
@@ -543,6 +544,7 @@ namespace Mayoreo.Formulario
             else if (resCliente == DialogResult.Ignore)
             {
 
+                opTipoFactura.Value = 1;
                 txtCuentaCredito.Value = DBNull.Value;
                 txtNombreCliente.Value = DBNull.Value;
                 txtDireccionCompleta.Value = DBNull.Value;
@@ -619,6 +621,9 @@ namespace Mayoreo.Formulario
         {
             // Builds the price list form in the background. The list button stays disabled until
             // TermineCargaProductos fires.
+            imgLoading.Visible = true;
+            cmdMostrarLIstaPrecio.Enabled = false;
+            Cursor = System.Windows.Forms.Cursors.WaitCursor;
             backgroundWorker1.RunWorkerAsync();
         }
 
@@ -1519,25 +1524,22 @@ namespace Mayoreo.Formulario
         /// <summary>
         /// Runs on the worker thread. It builds the shared price list form with its own connection
         /// and always with the Mayorista price type. The connection is closed once the constructor
-        /// returns.
+        /// returns. An order opened or created meanwhile has already made its own list form, with
+        /// its quantities and price type; that one is kept.
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-
-            imgLoading.Visible = true;
-
-            cmdMostrarLIstaPrecio.Enabled = false;
-            Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
             PgSqlConnection pSqlConnection = new PgSqlConnection(psConnection.ConnectionString);
             pSqlConnection.Password = psConnection.Password;
             pSqlConnection.Open();
                 
-            frmListaPrecio_= new frmListaPrecio(pSqlConnection, Clases.Herramientas.TipoPrecio.Mayorista, sSucursal);
+            frmListaPrecio lista = new frmListaPrecio(pSqlConnection, Clases.Herramientas.TipoPrecio.Mayorista, sSucursal);
+            System.Threading.Interlocked.CompareExchange(ref frmListaPrecio_, lista, null);
 
             // This handler re-enables the list button and hides the spinner once the list form
             // reports its products loaded.
-            frmListaPrecio_.TermineCargaProductos += new EventHandler(frmListaPrecio__TermineCargaProductos);
+            lista.TermineCargaProductos += new EventHandler(frmListaPrecio__TermineCargaProductos);
 
             
 

@@ -21,15 +21,22 @@ namespace Mayoreo.Tests
                     ('LP-1', 'O-LP1', 'AMORTIGUADOR LP', 'KYB', 100, 120, true, true),
                     ('LP-2', 'O-LP2', 'BALINERA LP', 'SKF', 40, 45, true, true),
                     ('LP-3', 'O-LP3', 'CATALOGO LP', 'SKF', 10, 11, true, false),
-                    ('LP-9', 'O-LP9', 'ZZZ NO FACTURABLE LP', 'SKF', 5, 6, false, true);
+                    ('LP-9', 'O-LP9', 'ZZZ NO FACTURABLE LP', 'SKF', 5, 6, false, true),
+                    ('LP-0', 'O-LP0', 'BALINERA LP DELANTERA', 'SKF', 30, 35, true, true),
+                    ('LP-5', 'O-LP5', 'BALINERA LP NO FACTURABLE', 'SKF', 5, 6, false, false);
                 update public.producto set informacion_adicional = 'USAR CON BASE LP' where codigoproducto = 'LP-1';
-                insert into public.producto_equivalente values ('LP-1', 'LP-2');");
+                insert into public.producto_equivalente values ('LP-1', 'LP-2'), ('LP-2', 'LP-5');");
             return conexion;
         }
+
+        // How many times the last list opened told its listeners that it had loaded.
+        static int avisos;
 
         static frmListaPrecio Abrir(PgSqlConnection conexion, TipoPrecio tipo, bool comoElPedido = false)
         {
             frmListaPrecio lista = new frmListaPrecio(conexion, tipo, "80");
+            avisos = 0;
+            lista.TermineCargaProductos += delegate { System.Threading.Interlocked.Increment(ref avisos); };
             // frmPedidoVenta closes the list's connection right after making it.
             if (comoElPedido) conexion.Close();
             lista.Show();
@@ -53,6 +60,8 @@ namespace Mayoreo.Tests
         {
             PgSqlConnection conexion = Preparar();
             frmListaPrecio mayorista = Abrir(conexion, TipoPrecio.Mayorista);
+            Dialogos.Esperar(() => avisos > 1, 1);
+            Assert.Equal(1, avisos);
             Assert.Equal(100m, Fila(mayorista, "LP-1").Cells["precioventa"].Value);
             Assert.Equal("LP-2", Fila(mayorista, "LP-1").ChildBands[0].Rows.Single().Cells["codigoproducto_equivalente"].Value);
             Assert.DoesNotContain(mayorista.grdDetalle.Rows, f => (string)f.Cells["codigoproducto"].Value == "LP-3");
@@ -114,12 +123,28 @@ namespace Mayoreo.Tests
         {
             PgSqlConnection conexion = Preparar();
             frmListaPrecio lista = Abrir(conexion, TipoPrecio.Mayorista);
-            ((TextBox)lista.Controls.Find("txtFiltro", true)[0]).Text = "LP";
+            TextBox filtro = (TextBox)lista.Controls.Find("txtFiltro", true)[0];
+            filtro.Text = "LP";
             UltraGridRow ultima = lista.grdDetalle.Rows.Last(f => !f.IsFilteredOut);
             Assert.Equal("LP-9", ultima.Cells["codigoproducto"].Value);
             ultima.Cells["precioventa"].Activate();
             Dialogos.Pulsar(lista.grdDetalle, Keys.Enter);
             Assert.Same(ultima, lista.grdDetalle.ActiveRow);
+
+            // Shift+Tab on the not facturable row, which holds no active cell, goes to the
+            // previous row's price.
+            lista.grdDetalle.ActiveCell = null;
+            Dialogos.Pulsar(lista.grdDetalle, Keys.Tab | Keys.Shift);
+            Assert.Equal("precioventa", lista.grdDetalle.ActiveCell.Column.Key);
+            Assert.NotSame(ultima, lista.grdDetalle.ActiveRow);
+
+            // An equivalent that is not facturable, as the last row shown, ends the walk too.
+            filtro.Text = "BALINERA LP";
+            UltraGridRow balinera = Fila(lista, "LP-2");
+            balinera.ExpandAll();
+            balinera.Cells["cantidadpedido"].Activate();
+            Dialogos.Pulsar(lista.grdDetalle, Keys.Enter);
+            Assert.Same(balinera.ChildBands[0].Rows.Single(), lista.grdDetalle.ActiveRow);
             lista.Dispose();
             conexion.Close();
         }
@@ -129,6 +154,8 @@ namespace Mayoreo.Tests
         {
             PgSqlConnection conexion = Preparar();
             frmListaPrecio lista = Abrir(conexion, TipoPrecio.Mayorista);
+            Fila(lista, "LP-1").Cells["cantidadpedido"].Value = 2;
+            Fila(lista, "LP-1").Cells["precioventa"].Value = 115m;
             TextBox filtro = (TextBox)lista.Controls.Find("txtFiltro", true)[0];
             filtro.Text = "CATALOGO LP";
             Assert.Equal(0, lista.grdDetalle.Rows.VisibleRowCount);
@@ -137,6 +164,9 @@ namespace Mayoreo.Tests
             Assert.Contains("buscar en todos", Assert.Single(Dialogos.Vistos));
             Assert.Equal(10m, Fila(lista, "LP-3").Cells["precioventa"].Value);
             Assert.False(Fila(lista, "LP-3").IsFilteredOut);
+            // The recolouring that follows keeps the price raised on an ordered row.
+            Assert.True(Dialogos.Esperar(() => !lista.bkgwColorearPrimeraLineaProductos.IsBusy));
+            Assert.Equal(115m, Fila(lista, "LP-1").Cells["precioventa"].Value);
             lista.Dispose();
             conexion.Close();
         }

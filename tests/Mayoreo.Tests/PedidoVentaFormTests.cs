@@ -131,6 +131,12 @@ namespace Mayoreo.Tests
             Assert.Equal(60, guardado.DiasPlazo);
             Assert.Equal(Galnelin.Core.Tools.TiposFactura.CREDITO, guardado.TipoFactura);
             Assert.Equal("1", guardado.EstadoPedido);
+
+            // A walk-in order started next is cash, with no days of credit.
+            Dialogos.Iniciar(DialogResult.Yes, Responder(1, null));
+            Dialogos.Pulsar(nombre, Keys.F8);
+            Assert.Equal(1, Convert.ToInt32(Control<UltraOptionSet>(pedido, "opTipoFactura").Value));
+            Assert.Equal(0, Convert.ToInt32(Control<UltraNumericEditor>(pedido, "txtDiasPlazo").Value));
             pedido.Dispose();
             conexion.Close();
         }
