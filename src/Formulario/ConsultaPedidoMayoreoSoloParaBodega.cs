@@ -30,9 +30,8 @@ namespace Mayoreo.Formulario
         public ConsultaPedidoMayoreoSoloParaBodega(PgSqlConnection pConnection, string pSucursal, Galnelin.Core.Users_Login.UsersLogin user)
         {
             InitializeComponent();
-            // backgroundWorker1 and backgroundWorker2 read and write the grid, the panels and the
-            // cursor from their worker threads. With this off, WinForms does not throw on those
-            // cross-thread calls.
+            // backgroundWorker1 reads the grid and fills the panels from its worker thread. With
+            // this off, WinForms does not throw on those cross-thread calls.
             Control.CheckForIllegalCrossThreadCalls = false;
             this.user = user;
             psConnection = pConnection;
@@ -146,12 +145,14 @@ namespace Mayoreo.Formulario
                 frmConsultaPedidos f = new frmConsultaPedidos(psConnection, true);
                 f.opNuloVisible.Value = 1;
                 f.RealizarFiltrado();
-                // The tooltip worker is told to stop before the picker opens. CancelAsync only
-                // sets CancellationPending, which backgroundWorker2_DoWork checks before each row.
+                // The tooltip worker is told to stop before the picker opens, and its end is
+                // awaited. CancelAsync only sets CancellationPending, which backgroundWorker2_DoWork
+                // checks before each row.
                 if (backgroundWorker2.IsBusy)
                 {
                     backgroundWorker2.CancelAsync();
                 }
+                while (backgroundWorker2.IsBusy) Application.DoEvents();
 
                 if (f.ShowDialog() == DialogResult.OK)
                 {
@@ -161,6 +162,7 @@ namespace Mayoreo.Formulario
                     txtNumeroPedido.Value = f.grdDetalle.ActiveRow.Cells["pedidoid"].Value.ToString();
                     CargarPedido(txtNumeroPedido.Text.Trim());
                 }
+                f.Dispose();
             }
         }
         /// <summary>
@@ -225,9 +227,10 @@ namespace Mayoreo.Formulario
                 {
                     backgroundWorker2.CancelAsync();
                 }
-                // Starts filling textotooltip for the new order. It reads txtNumeroPedido, which
-                // is already set above.
-                backgroundWorker2.RunWorkerAsync();
+                while (backgroundWorker2.IsBusy) Application.DoEvents();
+                // Starts filling textotooltip for the new order, with txtNumeroPedido, which is
+                // already set above, and the lines just loaded.
+                backgroundWorker2.RunWorkerAsync(Tuple.Create(txtNumeroPedido.Text.Trim(), System.Linq.Enumerable.ToArray(grdDetalle.Rows)));
 
                 // Annulled takes precedence. Otherwise Cerrado is checked last, so its label
                 // replaces "Pedido Facturado" when both apply and the grid ends disabled.
@@ -241,6 +244,7 @@ namespace Mayoreo.Formulario
                     if (psPedido.PedidoFacturado)
                     {
                         lblestadoPedido.Text = "Pedido Facturado.";
+                        grdDetalle.Enabled = true;
                         cmdAbrirPedido.Focus();
                     }
                     else
@@ -395,10 +399,11 @@ namespace Mayoreo.Formulario
         {
             if (grdDetalle.ActiveRow != null)
             {
-                // If backgroundWorker1 is still busy, RunWorkerAsync throws and this activation is
-                // dropped. The panels keep the earlier product until the next row change.
+                // If backgroundWorker1 is still busy, its end is awaited first, so the panels show
+                // the product of the row now active.
                 try
                 {
+                    while (backgroundWorker1.IsBusy) Application.DoEvents();
                     backgroundWorker1.RunWorkerAsync();
                 }
                 catch (Exception)
@@ -518,9 +523,9 @@ namespace Mayoreo.Formulario
             switch (e.KeyCode)
             {
                 case Keys.Tab:
-                    if (e.Shift)
+                    if (e.Shift && grdDetalle.ActiveRow != null)
                     {
-                        switch (grdDetalle.ActiveCell.Column.Key)
+                        switch (grdDetalle.ActiveCell != null ? grdDetalle.ActiveCell.Column.Key : "")
                         {
                             case "cantidadasignado":
                                 grdDetalle.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.PrevCell);
@@ -559,7 +564,7 @@ namespace Mayoreo.Formulario
                     {
                         if (grdDetalle.ActiveRow != null)
                         {
-                            switch (grdDetalle.ActiveCell.Column.Key)
+                            switch (grdDetalle.ActiveCell != null ? grdDetalle.ActiveCell.Column.Key : "")
                             {
                                 // Asignado and Precio move one row down. Descuento goes back to
                                 // Asignado on the same row.
@@ -831,24 +836,26 @@ namespace Mayoreo.Formulario
 
         /// <summary>
         /// Uses its own connection, copying the password as well as the connection string. A closed
-        /// order skips the loop entirely.
+        /// order skips the loop entirely. The order number and the lines come as its argument, taken
+        /// on the form's thread; what it changes on the controls is handed to that thread too.
         /// </summary>
         private void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
         {
-            this.Cursor = Cursors.AppStarting;
+            var argumento = (Tuple<string, Infragistics.Win.UltraWinGrid.UltraGridRow[]>)e.Argument;
+            BeginInvoke((MethodInvoker)delegate { this.Cursor = Cursors.AppStarting; });
             PgSqlConnection cn = new PgSqlConnection(psConnection.ConnectionString);
             cn.Password = psConnection.Password;
             cn.Open();//Se abre la conexión para no afectar la del ManejadorPedidosMayoreo
 
             PedidoVenta psPedido = new PedidoVenta(cn);
-            psPedido.RecuperarRegistro(txtNumeroPedido.Text.Trim());
+            psPedido.RecuperarRegistro(argumento.Item1);
             if (psPedido.PedidoCerrado == false)
             {
                 try
                 {
                     if (!backgroundWorker2.CancellationPending)
                     {
-                        foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in grdDetalle.Rows)
+                        foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in argumento.Item2)
                         {
                             // Cancellation is checked before each row, so a cancelled run still
                             // finishes the current query.
@@ -857,7 +864,7 @@ namespace Mayoreo.Formulario
                                 break;
                             }
                             PgSqlCommand PgSqlCommand1 = new PgSqlCommand("select * from mayoreo.sp_devuelve_producto_en_facturas ( :pedidoid, :codigoproducto )", cn);
-                            PgSqlCommand1.Parameters.Add("pedidoid", PgSqlType.VarChar).Value = txtNumeroPedido.Text.Trim();
+                            PgSqlCommand1.Parameters.Add("pedidoid", PgSqlType.VarChar).Value = argumento.Item1;
                             PgSqlCommand1.Parameters.Add("codigoproducto", PgSqlType.VarChar).Value = row.Cells["codigoproducto"].Value.ToString().Trim();
                             // A null result makes ToString throw, and the outer catch then ends
                             // the loop for the remaining rows.
@@ -867,7 +874,7 @@ namespace Mayoreo.Formulario
                             {
                                 try
                                 {
-                                    row.Cells["textotooltip"].Value = detalle;
+                                    BeginInvoke((MethodInvoker)delegate { row.Cells["textotooltip"].Value = detalle; });
                                 }
                                 catch (Exception)
                                 {                                    
@@ -881,9 +888,9 @@ namespace Mayoreo.Formulario
                 }
             }
             // The cursor restore and close sit after the try, so they run even when a query fails.
-            this.Cursor = Cursors.Default;
+            BeginInvoke((MethodInvoker)delegate { this.Cursor = Cursors.Default; });
             cn.Close();//Para cerrar la conexion, de la cual abri en el proceso...
-            grdDetalle.Focus();
+            BeginInvoke((MethodInvoker)delegate { grdDetalle.Focus(); });
         }
 
         /// <summary>
@@ -949,7 +956,7 @@ namespace Mayoreo.Formulario
 
         private void grdDetalle_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (grdDetalle.ActiveCell != null && grdDetalle.ActiveCell.Column.Key == "descuento" && e.KeyChar == '%')
+            if (grdDetalle.ActiveCell != null && grdDetalle.ActiveCell.Column.Key == "descuento_autorizado" && e.KeyChar == '%')
             {
                 e.Handled = true;
                 string stringValue = grdDetalle.ActiveCell.Text;

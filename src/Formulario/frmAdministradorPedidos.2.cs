@@ -208,9 +208,9 @@ namespace Mayoreo.Formulario
             {
                 try
                 {
-                    // RunWorkerAsync throws while a previous lookup is still running; that
-                    // exception is swallowed, so fast row changes may skip refreshing the side
-                    // panels.
+                    // A previous lookup still running is awaited first, so that fast row changes
+                    // still refresh the side panels for the row now active.
+                    while (backgroundWorker1.IsBusy) Application.DoEvents();
                     backgroundWorker1.RunWorkerAsync();
                 }
                 catch(Exception) {}
@@ -320,9 +320,9 @@ namespace Mayoreo.Formulario
                 // Shift+Tab cycles backwards through the three editable columns quantity, price
                 // and discount; from quantity it wraps to the discount of the previous row.
                 case Keys.Tab:
-                    if (e.Shift)
+                    if (e.Shift && grdDetalle.ActiveRow != null)
                     {
-                        switch (grdDetalle.ActiveCell.Column.Key)
+                        switch (grdDetalle.ActiveCell != null ? grdDetalle.ActiveCell.Column.Key : "")
                         {
                             case "cantidadasignado":
                                 grdDetalle.PerformAction(UltraGridAction.PrevRow);
@@ -359,7 +359,7 @@ namespace Mayoreo.Formulario
                     {
                         if (grdDetalle.ActiveRow != null)
                         {
-                            switch (grdDetalle.ActiveCell.Column.Key)
+                            switch (grdDetalle.ActiveCell != null ? grdDetalle.ActiveCell.Column.Key : "")
                             {
                                 case "cantidadasignado":
                                 case "precioventa_autorizado":
@@ -669,9 +669,9 @@ namespace Mayoreo.Formulario
             if (CajaDialogo.Question("Esta acción cerrará definitivamente este pedido y los productos que queden pendientes quedarán en back-order.\n¿Desea cerrar este pedido?") == DialogResult.Yes ) {
                 try
                 {
-                    // The return value is ignored, so closing goes ahead even when saving the
-                    // lines failed; requisitions are not generated here.
-                    GuardarCambios(false,false);
+                    // Closing goes ahead only when the lines were saved; a failed save has already
+                    // told why. Requisitions are not generated here.
+                    if (!GuardarCambios(false,false)) return;
                     PgSqlCommand ComandoVerificarQUeMotivoRazonDeRequisicionEs = new PgSqlCommand("select * from mayoreo.sp_cerrar_pedido_venta ( :numeropedido )", psConnection);
                     ComandoVerificarQUeMotivoRazonDeRequisicionEs.Parameters.Add("numeropedido", PgSqlType.VarChar).Value = txtNumeroPedido.Text.Trim();
                     string rNumeroBackOrder = ComandoVerificarQUeMotivoRazonDeRequisicionEs.ExecuteScalar().ToString();

@@ -20,16 +20,18 @@ namespace Mayoreo.Formulario
         /// <summary>
         /// Runs off the UI thread on its own connection. For each grid line it asks the database
         /// which invoices already hold that product in this order, and puts that text into the
-        /// line's textotooltip cell.
+        /// line's textotooltip cell. The order number and the lines come as its argument, taken on
+        /// the form's thread; what it changes on the controls is handed to that thread too.
         /// </summary>
         private void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
         {
-            Cursor = System.Windows.Forms.Cursors.AppStarting;
+            var argumento = (Tuple<string, UltraGridRow[]>)e.Argument;
+            BeginInvoke((MethodInvoker)delegate { Cursor = System.Windows.Forms.Cursors.AppStarting; });
             var connection = new PgSqlConnection(psConnection.ConnectionString);
             connection.Password = psConnection.Password;
             connection.Open();
             var pedido = new Mayoreo.Clases.PedidoVenta(connection);
-            pedido.RecuperarRegistro(txtNumeroPedido.Text.Trim());
+            pedido.RecuperarRegistro(argumento.Item1);
 
             // Closed orders skip the invoice lookup entirely, so their lines keep whatever tooltip
             // text they already had.
@@ -40,7 +42,7 @@ namespace Mayoreo.Formulario
 
                     if (!backgroundWorker2.CancellationPending)
                     {
-                        foreach (UltraGridRow row in grdDetalle.Rows)
+                        foreach (UltraGridRow row in argumento.Item2)
                         {
                             // Cancellation is checked before every row, so CancelAsync from
                             // FormClosing stops the loop at the next line rather than at once.
@@ -52,7 +54,7 @@ namespace Mayoreo.Formulario
                                                                                                        ":pedidoid" + ", " +
                                                                                                        ":codigoproducto" + ")", connection);
 
-                            cmd.Parameters.Add("pedidoid", PgSqlType.VarChar).Value = txtNumeroPedido.Text.Trim();
+                            cmd.Parameters.Add("pedidoid", PgSqlType.VarChar).Value = argumento.Item1;
                             cmd.Parameters.Add("codigoproducto", PgSqlType.VarChar).Value = row.Cells["codigoproducto"].Value.ToString().Trim();
 
                             string productoenfactura = cmd.ExecuteScalar().ToString();
@@ -63,7 +65,7 @@ namespace Mayoreo.Formulario
                             {
                                 try
                                 {
-                                    row.Cells["textotooltip"].Value = productoenfactura.ToString();
+                                    BeginInvoke((MethodInvoker)delegate { row.Cells["textotooltip"].Value = productoenfactura.ToString(); });
                                 }
                                 catch (Exception ex)
                                 {
@@ -79,11 +81,11 @@ namespace Mayoreo.Formulario
             }
 
 
-            Cursor = System.Windows.Forms.Cursors.Default;
+            BeginInvoke((MethodInvoker)delegate { Cursor = System.Windows.Forms.Cursors.Default; });
             // The connection belongs only to this worker and is closed once every row has been
             // checked.
             connection.Close();
-            this.grdDetalle.Focus();
+            BeginInvoke((MethodInvoker)delegate { this.grdDetalle.Focus(); });
 
         }
         //Guardar Cambios -> + && ExpandableRow = False
@@ -224,6 +226,7 @@ namespace Mayoreo.Formulario
                 this.txtCuentaCredito.Value = clientecreditoid;
                 this.txtNombreCliente.Value = cliente.Nombre;
             }
+            VarFormConsultaClientes.Dispose();
 
 
         }
@@ -268,7 +271,7 @@ namespace Mayoreo.Formulario
                                 foreach (UltraGridRow row in grdDetalle.Rows)
                                 {
                                     if (System.Convert.ToUInt32(row.Cells["cantidadasignado"].Value) > 0 &&
-                                        System.Convert.ToInt32(row.Cells["descuento_autorizado"].Value) == 0)
+                                        System.Convert.ToDecimal(row.Cells["descuento_autorizado"].Value) == 0)
                                     {
                                         row.Cells["descuento_autorizado"].Appearance.BackColor = Color.Yellow;
                                     }

@@ -394,12 +394,13 @@ namespace Mayoreo.Formulario
                 frmConsultaPedidos fForm = new frmConsultaPedidos(psCon, true);
                 fForm.opNuloVisible.Value = 1;
                 fForm.RealizarFiltrado();
-                // A running background load is cancelled before the dialog opens, so results for
-                // the previous pedido do not arrive after a new one is chosen.
+                // A running background load is cancelled, and its end awaited, before the dialog
+                // opens, so results for the previous pedido do not arrive after a new one is chosen.
                 if (backgroundWorker2.IsBusy)
                 {
                     backgroundWorker2.CancelAsync();
                 }
+                while (backgroundWorker2.IsBusy) Application.DoEvents();
                 if (fForm.ShowDialog() == DialogResult.OK)
                 {
                     LimpiarControles();
@@ -408,6 +409,7 @@ namespace Mayoreo.Formulario
                     this.txtNumeroPedido.Value = fForm.grdDetalle.ActiveRow.Cells["pedidoid"].Value.ToString();
                     CargarPedido(txtNumeroPedido.Text.Trim());
                 }
+                fForm.Dispose();
                 psCon.Close();
             }
         }
@@ -422,10 +424,15 @@ namespace Mayoreo.Formulario
             Pro_YaTieneAutorizacion = false;
             Pro_ListoParaEnviarABodega = false;
             this.Cursor = Cursors.WaitCursor;
-            this.abrirPedido();
-            // The cursor is put back only on the normal path. If opening the pedido throws, the
-            // wait cursor stays on.
-            this.Cursor = Cursors.Arrow;
+            try
+            {
+                this.abrirPedido();
+            }
+            finally
+            {
+                // The cursor is put back also when opening the pedido throws.
+                this.Cursor = Cursors.Arrow;
+            }
         }
         private void LimpiarControles()
         {
@@ -442,6 +449,8 @@ namespace Mayoreo.Formulario
             cConsulta_Inventario1.LoadData("");
             cConsulta_Transito1.LoadData("","");
             cConsulta_Requisiciones1.Limpiar();
+            txtRTN.Text = "";
+            txtTipoIdentificacion.Text = "";
         }
         private void CargarPedido(string pNumeroPedido)
         {
@@ -457,7 +466,7 @@ namespace Mayoreo.Formulario
                 Galnelin.Core.ClienteCredito clienteCredito = new Galnelin.Core.ClienteCredito(psConnection);
                 clienteCredito.RecuperarRegistro(lPedido.CuentaCredito);
                 // The RTN fields are filled only when the customer record was found. Otherwise
-                // they keep what was there before, because LimpiarControles does not clear them.
+                // they stay as LimpiarControles left them, empty.
                 if (clienteCredito.Recuperado)
                 {
                     txtRTN.Text = clienteCredito.Rtn.Trim();
@@ -479,14 +488,14 @@ namespace Mayoreo.Formulario
                 PintarFilasSegunInventario();
                 // The invoice type can be changed only for customers whose credit is enabled.
                 cmbTipoFactura.Enabled = clienteCredito.CreditoHabilitado;
-                // A load that is still running gets a cancellation request before the worker is
-                // restarted. CancelAsync does not wait for it to finish, though, so RunWorkerAsync
-                // can still throw if the worker is busy.
+                // A load that is still running gets a cancellation request, and its end is awaited,
+                // before the worker is restarted.
                 if (backgroundWorker2.IsBusy)
                 {
                     backgroundWorker2.CancelAsync();
                 }
-                backgroundWorker2.RunWorkerAsync();
+                while (backgroundWorker2.IsBusy) Application.DoEvents();
+                backgroundWorker2.RunWorkerAsync(Tuple.Create(txtNumeroPedido.Text.Trim(), System.Linq.Enumerable.ToArray(grdDetalle.Rows)));
                 // The checks run in this order: anulado turns everything off; facturado still
                 // allows saving but not cancelling; cerrado comes last and overrides the facturado
                 // and open states by disabling editing, invoicing and warehouse processing.
@@ -505,6 +514,7 @@ namespace Mayoreo.Formulario
                 if (lPedido.PedidoFacturado)
                     {
                         cmdGuardarCambios.Enabled = true;
+                        grdDetalle.Enabled = true;
                         cmdAnularPedido.Enabled = false;
                         lblestadoPedido.Text = "Pedido Facturado.";
                         cmdAbrirPedido.Focus();

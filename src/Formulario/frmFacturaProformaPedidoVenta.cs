@@ -573,7 +573,8 @@ namespace Mayoreo.Formulario
     /// <summary>
     /// Returns true only when the current balance plus this invoice exceeds the limit. A limit of 0
     /// means no limit. Example: a limit of 10,000, a balance of 8,500 and an invoice of 2,000 give
-    /// 10,500, which exceeds it. Any exception during the query or the conversion returns false.
+    /// 10,500, which exceeds it. An account with no movements has a balance of 0. Any exception
+    /// during the query or the conversion returns false.
     /// </summary>
     private bool ExcedioLimiteCredito(Galnelin.Core.ClienteCredito cuentacredito, decimal totalfactura)
     {
@@ -585,7 +586,8 @@ namespace Mayoreo.Formulario
       try
       {
         if (cuentacredito.LimiteCredito == 0) { return false; }
-        if (Convert.ToDecimal(command.ExecuteScalar()) + totalfactura > cuentacredito.LimiteCredito)
+        object saldo = command.ExecuteScalar();
+        if ((saldo == DBNull.Value ? 0 : Convert.ToDecimal(saldo)) + totalfactura > cuentacredito.LimiteCredito)
           //El saldo total excede al límite de crédito
         {
           return true;

@@ -52,8 +52,8 @@ namespace Mayoreo.Formulario
 
             cmbFechaPedido.Value = Galnelin.Core.Tools.Now(pConnection);
 
-            // backgroundWorker1_DoWork sets Visible, Enabled and Cursor from the worker thread.
-            // With this check off, those calls do not throw InvalidOperationException.
+            // backgroundWorker1_DoWork builds the price list form, controls and all, on the worker
+            // thread. With this check off, using them does not throw InvalidOperationException.
             CheckForIllegalCrossThreadCalls = false;
             psConnection = pConnection;
             sSucursal = pSucursal;

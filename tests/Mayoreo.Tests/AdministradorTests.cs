@@ -160,6 +160,30 @@ namespace Mayoreo.Tests
             conexion.Close();
         }
 
+        [Fact]
+        public void ShiftTabYEnterSinCeldaActivaNoFallan()
+        {
+            PgSqlConnection conexion = BaseDatos.Abrir();
+            Dialogos.Iniciar(DialogResult.Cancel);
+            frmAdministradorPedidos vacio = new frmAdministradorPedidos(conexion, "80", new Galnelin.Core.Users_Login.UsersLogin());
+            vacio.Show();
+            Dialogos.Pulsar(Lineas(vacio), Keys.Tab | Keys.Shift);
+            vacio.Dispose();
+
+            string pedido;
+            frmAdministradorPedidos administrador = Abrir(conexion, out pedido);
+            UltraGrid lineas = Lineas(administrador);
+            foreach (Keys tecla in new[] { Keys.Tab | Keys.Shift, Keys.Enter })
+            {
+                lineas.ActiveCell = null;
+                lineas.ActiveRow = Linea(administrador, "AD-2");
+                Dialogos.Pulsar(lineas, tecla);
+                Assert.Equal("cantidadasignado", lineas.ActiveCell.Column.Key);
+            }
+            administrador.Dispose();
+            conexion.Close();
+        }
+
         // The order as saved.
         class PedidoVentaCerrado : PedidoVenta
         {

@@ -19,7 +19,7 @@ namespace Mayoreo.Tests
                 insert into public.producto (codigoproducto, oem, descripcion, precio_mayorista, precio_flota) values
                     ('FC-1', 'O-FC1', 'BOMBA FC', 100, 110), ('FC-2', 'O-FC2', 'SELLO FC', 200, 220) on conflict do nothing;
                 insert into public.clientescredito (cuentacredito, codigocliente, nombre, limitecredito, diasplazo)
-                    values ('FC-C', 'FCK', 'TALLER FC', 1000, 30) on conflict do nothing;
+                    values ('FC-C', 'FCK', 'TALLER FC', 1000, 30), ('FC-N', 'FCN', 'TALLER FN', 1000, 30) on conflict do nothing;
                 insert into public.movimientosclientes (cuentacredito, cargo) values ('FC-C', 500);
                 insert into mayoreo.pedidos (pedidoid, nombrecliente, codigovendedor, tipoprecio, estadopedido, pedido_generado, cuentacredito, tipofactura)
                     values (:p, 'TALLER FC', 'FV1', 3, '3', true, nullif('" + cuenta + "', ''), " + tipoFactura + @");
@@ -69,22 +69,26 @@ namespace Mayoreo.Tests
             conexion.Close();
         }
 
+        // FC-C owes 500 and FC-N has no movements yet; both go over 1000 with this invoice.
         [Fact]
         public void CreditoSobreElLimiteSeDetieneSiNoSeAutoriza()
         {
             PgSqlConnection conexion = BaseDatos.Abrir();
-            string pedido = Pedido(conexion, "FC-C", 2);
-            bool autorizacionPedida = false;
-            Dialogos.Iniciar(DialogResult.Yes, dialogo =>
+            foreach (string cuenta in new[] { "FC-C", "FC-N" })
             {
-                if (dialogo is frmConsultaSaldosClientesCreditoParaAutorizacion) { autorizacionPedida = true; dialogo.DialogResult = DialogResult.Cancel; }
-            });
-            frmFacturaProformaPedidoVenta factura = Abrir(conexion, pedido);
-            Facturar(factura);
-            Assert.True(autorizacionPedida);
-            Assert.Equal(0L, BaseDatos.Valor(conexion, "select count(*) from public.facturas where pedidoid = :p", pedido));
-            Assert.Equal("3", BaseDatos.Valor(conexion, "select estadopedido from mayoreo.pedidos where pedidoid = :p", pedido));
-            factura.Dispose();
+                string pedido = Pedido(conexion, cuenta, 2);
+                bool autorizacionPedida = false;
+                Dialogos.Iniciar(DialogResult.Yes, dialogo =>
+                {
+                    if (dialogo is frmConsultaSaldosClientesCreditoParaAutorizacion) { autorizacionPedida = true; dialogo.DialogResult = DialogResult.Cancel; }
+                });
+                frmFacturaProformaPedidoVenta factura = Abrir(conexion, pedido);
+                Facturar(factura);
+                Assert.True(autorizacionPedida);
+                Assert.Equal(0L, BaseDatos.Valor(conexion, "select count(*) from public.facturas where pedidoid = :p", pedido));
+                Assert.Equal("3", BaseDatos.Valor(conexion, "select estadopedido from mayoreo.pedidos where pedidoid = :p", pedido));
+                factura.Dispose();
+            }
             conexion.Close();
         }
 
