@@ -98,7 +98,7 @@ namespace Mayoreo.Clases
         {
             if (this.SistemaHabilitadoParaTrabajarSinConexion)
             {                
-                if (CodigoVendedor != "")
+                if (!string.IsNullOrEmpty(CodigoVendedor))
                 {
                     if (File.Exists(Archivo_Vendedores))
                     {
@@ -175,6 +175,7 @@ namespace Mayoreo.Clases
             BinaryReader binRdr1 = new BinaryReader(System.IO.File.OpenRead(Archivo_Vendedores_key));
             tdes.Key = binRdr1.ReadBytes(24);
             tdes.IV = binRdr1.ReadBytes(8);
+            binRdr1.Close();
             string s;
 
             StreamReader reader1 = new StreamReader(new CryptoStream(File.OpenRead(Archivo_Vendedores), tdes.CreateDecryptor(), CryptoStreamMode.Read));
@@ -204,6 +205,7 @@ namespace Mayoreo.Clases
             BinaryReader binRdr1 = new BinaryReader(System.IO.File.OpenRead(Archivo_Clientes_key));
             tdes.Key = binRdr1.ReadBytes(24);
             tdes.IV = binRdr1.ReadBytes(8);
+            binRdr1.Close();
             string s;
 
             StreamReader reader1 = new StreamReader(new CryptoStream(File.OpenRead(Archivo_Clientes), tdes.CreateDecryptor(), CryptoStreamMode.Read));
@@ -238,6 +240,7 @@ namespace Mayoreo.Clases
             BinaryReader binRdr1 = new BinaryReader(System.IO.File.OpenRead(Archivo_Sucursales_key));
             tdes.Key = binRdr1.ReadBytes(24);
             tdes.IV = binRdr1.ReadBytes(8);
+            binRdr1.Close();
             string s;
 
             StreamReader reader1 = new StreamReader(new CryptoStream(File.OpenRead(Archivo_Sucursales), tdes.CreateDecryptor(), CryptoStreamMode.Read));
@@ -269,6 +272,7 @@ namespace Mayoreo.Clases
             BinaryReader binRdr1 = new BinaryReader(System.IO.File.OpenRead(Archivo_Productos_key));
             tdes.Key = binRdr1.ReadBytes(24);
             tdes.IV = binRdr1.ReadBytes(8);
+            binRdr1.Close();
             string s;
 
             StreamReader reader1 = new StreamReader(new CryptoStream(File.OpenRead(Archivo_Productos), tdes.CreateDecryptor(), CryptoStreamMode.Read));
@@ -282,14 +286,15 @@ namespace Mayoreo.Clases
                     string Key = s.Split(Caracter_Especial)[0].Trim();
                     string Codigo = s.Split(Caracter_Especial)[1].Trim();//codigo
                     string Descripción = s.Split(Caracter_Especial)[2].Trim();//descripcion
-                    decimal Costo = Convert.ToDecimal(s.Split(Caracter_Especial)[3].Trim());//costo
-                    decimal Precio1 = Convert.ToDecimal(s.Split(Caracter_Especial)[4].Trim());//precio
-                    decimal Precio2 = Convert.ToDecimal(s.Split(Caracter_Especial)[5].Trim());//precio2
-                    int Mayoreo1 = Convert.ToInt32(s.Split(Caracter_Especial)[6].Trim());//Cantidad de Mayoreo 1
-                    int Mayoreo2 = Convert.ToInt32(s.Split(Caracter_Especial)[7].Trim());
-                    int Mayoreo3 = Convert.ToInt32(s.Split(Caracter_Especial)[8].Trim());
-                    int Mayoreo4 = Convert.ToInt32(s.Split(Caracter_Especial)[9].Trim());
-                    int Existencias = Convert.ToInt32(s.Split(Caracter_Especial)[10].Trim());
+                    // Field 3, the brand, has no column here.
+                    decimal Costo = Convert.ToDecimal(s.Split(Caracter_Especial)[4].Trim());//costo
+                    decimal Precio1 = Convert.ToDecimal(s.Split(Caracter_Especial)[5].Trim());//precio
+                    decimal Precio2 = Convert.ToDecimal(s.Split(Caracter_Especial)[6].Trim());//precio2
+                    int Mayoreo1 = Convert.ToInt32(s.Split(Caracter_Especial)[7].Trim());//Cantidad de Mayoreo 1
+                    int Mayoreo2 = Convert.ToInt32(s.Split(Caracter_Especial)[8].Trim());
+                    int Mayoreo3 = Convert.ToInt32(s.Split(Caracter_Especial)[9].Trim());
+                    int Mayoreo4 = Convert.ToInt32(s.Split(Caracter_Especial)[10].Trim());
+                    int Existencias = Convert.ToInt32(s.Split(Caracter_Especial)[11].Trim());
 
 
                     dsBDLocalMayoreo1.Productos.AddProductosRow(Key, Codigo, Descripción, Costo, Precio1, Precio2, Mayoreo1, Mayoreo2, Mayoreo3, Mayoreo4, Existencias);

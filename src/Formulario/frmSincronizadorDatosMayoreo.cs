@@ -31,9 +31,9 @@ namespace Mayoreo.Formulario
             InitializeComponent();
             psConnection = pConnection;
             manejador.psConnection = pConnection;
-            // Turns off the cross-thread check so that DoWork, which runs on a worker thread, can
-            // set labels and progress bars directly without an InvalidOperationException being
-            // thrown.
+            // The cross-thread check is off, as in the other screens. DoWork, which runs on a
+            // worker thread, hands each change of the labels, progress bars and buttons to the
+            // form's thread through Invoke.
             CheckForIllegalCrossThreadCalls = false;
         }
 
@@ -47,27 +47,34 @@ namespace Mayoreo.Formulario
             cmdIniciar.Enabled = false;
             cmdInterrumpir.Enabled = true;
             // RunWorkerAsync throws InvalidOperationException if the worker is already busy.
-            // Disabling Iniciar first prevents a second start.
+            // Disabling Iniciar first prevents a second start, and a run that was interrupted is
+            // awaited until it stops.
+            while (Trabajador.IsBusy) Application.DoEvents();
             Trabajador.RunWorkerAsync();
         }
 
+        /// <summary>
+        /// Asks the worker to stop; it does so before the next file.
+        /// </summary>
         private void cmdInterrumpir_Click(object sender, EventArgs e)
         {
             cmdIniciar.Enabled = true;
             cmdInterrumpir.Enabled = false;
+            Trabajador.CancelAsync();
         }
 
         /// <summary>
         /// Downloads the four files in a fixed order: branches, customers, sellers, products. It
-        /// updates the file counter before each step and the file bar after it.
+        /// updates the file counter before each step and the file bar after it. An interruption
+        /// ends it before the next file, as cancelled.
         /// </summary>
         private void Trabajador_DoWork(object sender, DoWorkEventArgs e)
         {
-            BarraProgresoArchivo.Value = barraProgresoRegistro.Value = 0;
-            lblContadorArchivo.Text = "0/0";
-            lblContadorRegistro.Text = "0/0";
-            lblArchivoActual.Text = "";
-            lblRegistroActual.Text = "";
+            Invoke((MethodInvoker)delegate { BarraProgresoArchivo.Value = barraProgresoRegistro.Value = 0; });
+            Invoke((MethodInvoker)delegate { lblContadorArchivo.Text = "0/0"; });
+            Invoke((MethodInvoker)delegate { lblContadorRegistro.Text = "0/0"; });
+            Invoke((MethodInvoker)delegate { lblArchivoActual.Text = ""; });
+            Invoke((MethodInvoker)delegate { lblRegistroActual.Text = ""; });
 
             int NumeroArchivo = 1;
             // Must equal the number of Descargar calls in this method, because it drives both the
@@ -79,35 +86,39 @@ namespace Mayoreo.Formulario
             if (!manejador.CrearArchivosDeSistema())
             {
                 e.Cancel = true;
-                cmdInterrumpir.Enabled = false;
-                cmdIniciar.Enabled = true;
+                Invoke((MethodInvoker)delegate { cmdInterrumpir.Enabled = false; });
+                Invoke((MethodInvoker)delegate { cmdIniciar.Enabled = true; });
                 return;
             }
 
-            lblContadorArchivo.Text = NumeroArchivo + "/" + TotalArchivos;
-            lblArchivoActual.Text = "Descargando Archivo de Sucursales";
+            if (Trabajador.CancellationPending) { e.Cancel = true; return; }
+            Invoke((MethodInvoker)delegate { lblContadorArchivo.Text = NumeroArchivo + "/" + TotalArchivos; });
+            Invoke((MethodInvoker)delegate { lblArchivoActual.Text = "Descargando Archivo de Sucursales"; });
             DescargarArchivoSucursales();
             // For example, after file 2 of 4 the file bar shows 2/4*100 = 50. It reaches 100 only
             // if TotalArchivos equals the number of download steps below.
-            BarraProgresoArchivo.Value = Convert.ToInt32((decimal)NumeroArchivo / (decimal)TotalArchivos * 100);
+            Invoke((MethodInvoker)delegate { BarraProgresoArchivo.Value = Convert.ToInt32((decimal)NumeroArchivo / (decimal)TotalArchivos * 100); });
             NumeroArchivo++;
 
-            lblContadorArchivo.Text = NumeroArchivo + "/" + TotalArchivos;
-            lblArchivoActual.Text = "Descargando Archivo de Clientes";
+            if (Trabajador.CancellationPending) { e.Cancel = true; return; }
+            Invoke((MethodInvoker)delegate { lblContadorArchivo.Text = NumeroArchivo + "/" + TotalArchivos; });
+            Invoke((MethodInvoker)delegate { lblArchivoActual.Text = "Descargando Archivo de Clientes"; });
             DescargarArchivoClientes();
-            BarraProgresoArchivo.Value = Convert.ToInt32((decimal)NumeroArchivo / (decimal)TotalArchivos * 100);
+            Invoke((MethodInvoker)delegate { BarraProgresoArchivo.Value = Convert.ToInt32((decimal)NumeroArchivo / (decimal)TotalArchivos * 100); });
             NumeroArchivo++;
 
-            lblContadorArchivo.Text = NumeroArchivo + "/" + TotalArchivos;
-            lblArchivoActual.Text = "Descargando Archivo de Vendedores";
+            if (Trabajador.CancellationPending) { e.Cancel = true; return; }
+            Invoke((MethodInvoker)delegate { lblContadorArchivo.Text = NumeroArchivo + "/" + TotalArchivos; });
+            Invoke((MethodInvoker)delegate { lblArchivoActual.Text = "Descargando Archivo de Vendedores"; });
             DescargarArchivoVendedores();
-            BarraProgresoArchivo.Value = Convert.ToInt32((decimal)NumeroArchivo / (decimal)TotalArchivos * 100);
+            Invoke((MethodInvoker)delegate { BarraProgresoArchivo.Value = Convert.ToInt32((decimal)NumeroArchivo / (decimal)TotalArchivos * 100); });
             NumeroArchivo++;
 
-            lblContadorArchivo.Text = NumeroArchivo + "/" + TotalArchivos;
-            lblArchivoActual.Text = "Descargando Archivo de Productos";
+            if (Trabajador.CancellationPending) { e.Cancel = true; return; }
+            Invoke((MethodInvoker)delegate { lblContadorArchivo.Text = NumeroArchivo + "/" + TotalArchivos; });
+            Invoke((MethodInvoker)delegate { lblArchivoActual.Text = "Descargando Archivo de Productos"; });
             DescargarArchivoProductos();
-            BarraProgresoArchivo.Value = Convert.ToInt32((decimal)NumeroArchivo / (decimal)TotalArchivos * 100);
+            Invoke((MethodInvoker)delegate { BarraProgresoArchivo.Value = Convert.ToInt32((decimal)NumeroArchivo / (decimal)TotalArchivos * 100); });
         }
 
         /// <summary>
@@ -144,19 +155,19 @@ namespace Mayoreo.Formulario
             sw.WriteLine(manejador.Caracter_Inicio_Tabla + "codigovendedor" + manejador.Caracter_Especial + "nombre" + manejador.Caracter_Especial + "clave" + manejador.Caracter_Especial + "sucursal");
 
             int NumeroRegistro = 0;
-            lblRegistroActual.Text = "";
-            lblContadorRegistro.Text = "0/0";
+            Invoke((MethodInvoker)delegate { lblRegistroActual.Text = ""; });
+            Invoke((MethodInvoker)delegate { lblContadorRegistro.Text = "0/0"; });
 
             while (reader.Read())
             {
                 NumeroRegistro++;
-                lblContadorRegistro.Text = (NumeroRegistro).ToString() + "/" + TotalRegistros;
+                Invoke((MethodInvoker)delegate { lblContadorRegistro.Text = (NumeroRegistro).ToString() + "/" + TotalRegistros; });
                 // Shows the seller's name, column 1, as the record in progress.
-                lblRegistroActual.Text = reader.GetString(1);
+                Invoke((MethodInvoker)delegate { lblRegistroActual.Text = reader.GetString(1); });
                 sw.WriteLine(reader.GetString(0) + manejador.Caracter_Especial + reader.GetString(1) + manejador.Caracter_Especial + reader.GetString(2) + manejador.Caracter_Especial + reader.GetString(3));
                 // The decimal casts avoid integer division, which would give 0 until the last row.
                 // For example, 37 of 150 rows is 24.67, which Convert.ToInt32 rounds to 25.
-                barraProgresoRegistro.Value = Convert.ToInt32((decimal)NumeroRegistro / (decimal)TotalRegistros * 100);
+                Invoke((MethodInvoker)delegate { barraProgresoRegistro.Value = Convert.ToInt32((decimal)NumeroRegistro / (decimal)TotalRegistros * 100); });
             }
             reader.Close();
 
@@ -244,17 +255,17 @@ namespace Mayoreo.Formulario
             sw.WriteLine(manejador.Caracter_Inicio_Tabla + "codigoproducto" + manejador.Caracter_Especial + "oem" + manejador.Caracter_Especial + "descripcion" + manejador.Caracter_Especial + "marca" + manejador.Caracter_Especial+"preciomayorista" + manejador.Caracter_Especial + "precioflota" + manejador.Caracter_Especial + "preciodetalle" + manejador.Caracter_Especial + "inventariobodega" + manejador.Caracter_Especial + "inventariocba" + manejador.Caracter_Especial + "inventariosps" + manejador.Caracter_Especial + "inventarioteg" + manejador.Caracter_Especial + "inventariomayoreo");
 
             int NumeroRegistro = 0;
-            lblRegistroActual.Text = "";
-            lblContadorRegistro.Text = "0/0";
+            Invoke((MethodInvoker)delegate { lblRegistroActual.Text = ""; });
+            Invoke((MethodInvoker)delegate { lblContadorRegistro.Text = "0/0"; });
 
             while (reader.Read())
             {
                 NumeroRegistro++;
-                lblContadorRegistro.Text = (NumeroRegistro).ToString() + "/" + TotalRegistros;
+                Invoke((MethodInvoker)delegate { lblContadorRegistro.Text = (NumeroRegistro).ToString() + "/" + TotalRegistros; });
                 // Shows the description, column 2, as the record in progress.
-                lblRegistroActual.Text = reader.GetString(2);
-                sw.WriteLine(reader.GetString(0) + manejador.Caracter_Inicio_Tabla + reader.GetString(1) + manejador.Caracter_Especial + reader.GetString(2) + manejador.Caracter_Especial + reader.GetString(3) + manejador.Caracter_Especial + reader.GetString(4) + manejador.Caracter_Especial + reader.GetString(5) + manejador.Caracter_Especial + reader.GetString(6) + manejador.Caracter_Especial + reader.GetString(7) + manejador.Caracter_Especial + reader.GetString(8) + manejador.Caracter_Especial + reader.GetString(9) + manejador.Caracter_Especial + reader.GetString(10) + manejador.Caracter_Especial + reader.GetString(11));
-                barraProgresoRegistro.Value = Convert.ToInt32((decimal)NumeroRegistro / (decimal)TotalRegistros * 100);
+                Invoke((MethodInvoker)delegate { lblRegistroActual.Text = reader.GetString(2); });
+                sw.WriteLine(reader.GetString(0) + manejador.Caracter_Especial + reader.GetString(1) + manejador.Caracter_Especial + reader.GetString(2) + manejador.Caracter_Especial + reader.GetString(3) + manejador.Caracter_Especial + reader.GetString(4) + manejador.Caracter_Especial + reader.GetString(5) + manejador.Caracter_Especial + reader.GetString(6) + manejador.Caracter_Especial + Existencia(reader, 7) + manejador.Caracter_Especial + Existencia(reader, 8) + manejador.Caracter_Especial + Existencia(reader, 9) + manejador.Caracter_Especial + Existencia(reader, 10) + manejador.Caracter_Especial + Existencia(reader, 11));
+                Invoke((MethodInvoker)delegate { barraProgresoRegistro.Value = Convert.ToInt32((decimal)NumeroRegistro / (decimal)TotalRegistros * 100); });
             }
             reader.Close();
 
@@ -268,6 +279,15 @@ namespace Mayoreo.Formulario
             bw.Close();
 
             return true;
+        }
+
+        /// <summary>
+        /// The stock of a branch as written to the products file: a product without stock rows for
+        /// the branch sums to NULL, which is no stock.
+        /// </summary>
+        private static string Existencia(PgSqlDataReader reader, int columna)
+        {
+            return reader.GetValue(columna) == DBNull.Value ? "0" : reader.GetString(columna);
         }
 
         /// <summary>
@@ -295,16 +315,16 @@ namespace Mayoreo.Formulario
             sw.WriteLine(manejador.Caracter_Inicio_Tabla + "cuentacredito" + manejador.Caracter_Especial + "codigocliente" + manejador.Caracter_Especial + "nombre" + manejador.Caracter_Especial + "rtn" + manejador.Caracter_Especial+ "telefono1" + manejador.Caracter_Especial+ "telefono2" + manejador.Caracter_Especial+ "direccion" + manejador.Caracter_Especial+ "diasplazo" + manejador.Caracter_Especial + "vendedor");
 
             int NumeroRegistro = 0;
-            lblRegistroActual.Text = "";
-            lblContadorRegistro.Text = "0/0";
+            Invoke((MethodInvoker)delegate { lblRegistroActual.Text = ""; });
+            Invoke((MethodInvoker)delegate { lblContadorRegistro.Text = "0/0"; });
 
             while (reader.Read())
             {
                 NumeroRegistro++;
-                lblContadorRegistro.Text = (NumeroRegistro).ToString() + "/" + TotalRegistros;
-                lblRegistroActual.Text = reader.GetString(2);
+                Invoke((MethodInvoker)delegate { lblContadorRegistro.Text = (NumeroRegistro).ToString() + "/" + TotalRegistros; });
+                Invoke((MethodInvoker)delegate { lblRegistroActual.Text = reader.GetString(2); });
                 sw.WriteLine(reader.GetString(0) + manejador.Caracter_Especial + reader.GetString(1) + manejador.Caracter_Especial + reader.GetString(2) + manejador.Caracter_Especial + reader.GetString(3) + manejador.Caracter_Especial + reader.GetString(4) + manejador.Caracter_Especial + reader.GetString(5) + manejador.Caracter_Especial + reader.GetString(6) + manejador.Caracter_Especial + reader.GetString(7) + manejador.Caracter_Especial + reader.GetString(8));
-                barraProgresoRegistro.Value = Convert.ToInt32((decimal)NumeroRegistro / (decimal)TotalRegistros * 100);
+                Invoke((MethodInvoker)delegate { barraProgresoRegistro.Value = Convert.ToInt32((decimal)NumeroRegistro / (decimal)TotalRegistros * 100); });
             }
             reader.Close();
 
@@ -349,16 +369,16 @@ namespace Mayoreo.Formulario
             sw.WriteLine(manejador.Caracter_Inicio_Tabla + "sucursal" + manejador.Caracter_Especial + "descripcion" + manejador.Caracter_Especial + "direccion" + manejador.Caracter_Especial + "telefono" + manejador.Caracter_Especial + "fax" + manejador.Caracter_Especial + "correo_ventas" + manejador.Caracter_Especial + "correo_sucursal");
 
             int NumeroRegistro = 0;
-            lblRegistroActual.Text = "";
-            lblContadorRegistro.Text = "0/0";
+            Invoke((MethodInvoker)delegate { lblRegistroActual.Text = ""; });
+            Invoke((MethodInvoker)delegate { lblContadorRegistro.Text = "0/0"; });
 
             while (reader.Read())
             {
                 NumeroRegistro++;
-                lblContadorRegistro.Text = (NumeroRegistro).ToString() + "/" + TotalRegistros;
-                lblRegistroActual.Text = reader.GetString(1);
+                Invoke((MethodInvoker)delegate { lblContadorRegistro.Text = (NumeroRegistro).ToString() + "/" + TotalRegistros; });
+                Invoke((MethodInvoker)delegate { lblRegistroActual.Text = reader.GetString(1); });
                 sw.WriteLine(reader.GetString(0) + manejador.Caracter_Especial + reader.GetString(1) + manejador.Caracter_Especial + reader.GetString(2) + manejador.Caracter_Especial + reader.GetString(3) + manejador.Caracter_Especial + reader.GetString(4) + manejador.Caracter_Especial + reader.GetString(5) + manejador.Caracter_Especial + reader.GetString(6));
-                barraProgresoRegistro.Value = Convert.ToInt32((decimal)NumeroRegistro / (decimal)TotalRegistros * 100);
+                Invoke((MethodInvoker)delegate { barraProgresoRegistro.Value = Convert.ToInt32((decimal)NumeroRegistro / (decimal)TotalRegistros * 100); });
             }
             reader.Close();
 
@@ -376,14 +396,18 @@ namespace Mayoreo.Formulario
 
         /// <summary>
         /// Runs on the UI thread after DoWork ends. It restores the buttons and hides the blinking
-        /// "Encriptando" label so that it does not stay on screen.
+        /// "Encriptando" label so that it does not stay on screen. Success is told only when every
+        /// file was written; a failed download tells its error, an interrupted one nothing.
         /// </summary>
         private void Trabajador_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             cmdIniciar.Enabled = true;
             cmdInterrumpir.Enabled = false;
             lblEncriptando.Visible = false;
-            CajaDialogo.Information("Descarga de archivos terminada con exito, ahora puede trabajar en el sistema sin conexión.");
+            if (e.Error != null)
+                CajaDialogo.Error("No se pudo terminar la descarga de archivos.\n" + e.Error.Message);
+            else if (!e.Cancelled)
+                CajaDialogo.Information("Descarga de archivos terminada con exito, ahora puede trabajar en el sistema sin conexión.");
         }
 
         /// <summary>

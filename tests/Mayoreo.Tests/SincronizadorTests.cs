@@ -28,7 +28,8 @@ namespace Mayoreo.Tests
                 insert into public.clientescredito (cuentacredito, codigocliente, nombre, es_incobrable) values ('C-101', 'CL101', 'Incobrable', true);
                 insert into public.producto (codigoproducto, oem, descripcion, marca, precio_mayorista, precio_flota, precio_detalle)
                     values ('PS-1', 'OEM-S1', 'Filtro Sync', 'MarcaX', 80.50, 90.25, 120.00);
-                update public.inventario set cantidad = array_position(array['00', '01', '04', '05', '80'], sucursal) where codigoproducto = 'PS-1';");
+                update public.inventario set cantidad = array_position(array['00', '01', '04', '05', '80'], sucursal) where codigoproducto = 'PS-1';
+                delete from public.inventario where codigoproducto = 'PS-1' and sucursal = '04';");
 
             frmSincronizadorDatosMayoreo formulario = new frmSincronizadorDatosMayoreo(conexion);
             formulario.Show();
@@ -53,8 +54,35 @@ namespace Mayoreo.Tests
             Assert.Empty(datos.ClientesCredito.Select("key = 'C-101'"));
             Assert.Equal(5, datos.Sucursales.Rows.Count);
             Assert.Equal("MAYOREO", datos.Sucursales.Select("key = '80'")[0]["servidor"]);
-            Assert.Equal(new object[] { "PS-1#OEM-S1", "Filtro Sync", "MarcaX", 80.50m, 90.25m, 120.00m, 1, 2, 3, 4, 5 }, datos.Productos.Select("Key = 'PS-1#OEM-S1'")[0].ItemArray);
+            // The product has no stock row for branch 04.
+            Assert.Equal(new object[] { "PS-1", "OEM-S1", "Filtro Sync", 80.50m, 90.25m, 120.00m, 1, 2, 0, 4, 5 }, datos.Productos.Select("Key = 'PS-1'")[0].ItemArray);
             conexion.Close();
+        }
+
+        [Fact]
+        public void SiNoSePuedenCrearLosArchivosNoSeDiceQueTermino()
+        {
+            PgSqlConnection conexion = BaseDatos.Abrir();
+            ManejadorConexionMayoreo manejador = new ManejadorConexionMayoreo();
+            manejador.CrearArchivosDeSistema();
+            File.Delete(manejador.Archivo_Sucursales);
+            Directory.CreateDirectory(manejador.Archivo_Sucursales);
+            try
+            {
+                frmSincronizadorDatosMayoreo formulario = new frmSincronizadorDatosMayoreo(conexion);
+                formulario.Show();
+                Dialogos.Iniciar();
+                Control<Button>(formulario, "cmdIniciar").PerformClick();
+                Assert.True(Dialogos.Esperar(() => Control<Button>(formulario, "cmdIniciar").Enabled));
+                Dialogos.Esperar(() => Dialogos.Vistos.Count > 1, 1);
+                Assert.Contains("No se pudo crear", Assert.Single(Dialogos.Vistos));
+                formulario.Close();
+            }
+            finally
+            {
+                Directory.Delete(manejador.Archivo_Sucursales);
+                conexion.Close();
+            }
         }
 
         [Fact]
