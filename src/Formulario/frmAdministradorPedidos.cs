@@ -466,7 +466,7 @@ namespace Mayoreo.Formulario
                 Galnelin.Core.ClienteCredito clienteCredito = new Galnelin.Core.ClienteCredito(psConnection);
                 clienteCredito.RecuperarRegistro(lPedido.CuentaCredito);
                 // The RTN fields are filled only when the customer record was found. Otherwise
-                // they stay as LimpiarControles left them, empty.
+                // they keep what they held, which after LimpiarControles is nothing.
                 if (clienteCredito.Recuperado)
                 {
                     txtRTN.Text = clienteCredito.Rtn.Trim();
