@@ -960,9 +960,9 @@ namespace Mayoreo.Formulario
             this.Controls.Add(this.ultraGroupBox1);
             this.Name = "ConsultaPedidoMayoreoSoloParaBodega";
             this.Text = "Administrador de Pedidos de Mayoreo";
-            this.Activated += new System.EventHandler(this.frmAdministradorPedidos_Activated);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmAdministradorPedidos_FormClosing);
-            this.Load += new System.EventHandler(this.frmAdministradorPedidos_Load);
+            this.Activated += new System.EventHandler(this.ConsultaPedidoMayoreoSoloParaBodega_Activated);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConsultaPedidoMayoreoSoloParaBodega_FormClosing);
+            this.Load += new System.EventHandler(this.ConsultaPedidoMayoreoSoloParaBodega_Load);
             ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox1)).EndInit();
             this.ultraGroupBox1.ResumeLayout(false);
             this.ultraGroupBox1.PerformLayout();

@@ -330,10 +330,10 @@ namespace Mayoreo.Formulario
                             from mayoreo.sp_consulta_detalle_pedido_administracion (  :pedidoid )", psConnection);
             // The order id is passed as a varchar parameter, not spliced into the SQL.
             comandoSQL.Parameters.Add("pedidoid", PgSqlType.VarChar).Value = pedido.NumeroPedido;
-            PgSqlDataAdapter PgSqlDataAdapter1 = new PgSqlDataAdapter(comandoSQL);
+            PgSqlDataAdapter psDataAdapter = new PgSqlDataAdapter(comandoSQL);
             // Clear runs before Fill so a reload never merges lines from the previous order.
             dsManejadorPedidos1.DetallePedido.Clear();
-            PgSqlDataAdapter1.Fill(dsManejadorPedidos1.DetallePedido);
+            psDataAdapter.Fill(dsManejadorPedidos1.DetallePedido);
         }
         private void cmbEstadoPedido_ValueChanged(object sender, EventArgs e)
         {
@@ -482,7 +482,7 @@ namespace Mayoreo.Formulario
             }
         }
 
-        private void frmAdministradorPedidos_Load(object sender, EventArgs e)
+        private void ConsultaPedidoMayoreoSoloParaBodega_Load(object sender, EventArgs e)
         {
             // The form opens straight into the order picker. Closing the picker without OK leaves
             // the form empty.
@@ -613,7 +613,7 @@ namespace Mayoreo.Formulario
         /// Every activation, including returning from the picker, puts focus in the grid, which
         /// runs grdDetalle_Enter.
         /// </summary>
-        private void frmAdministradorPedidos_Activated(object sender, EventArgs e)
+        private void ConsultaPedidoMayoreoSoloParaBodega_Activated(object sender, EventArgs e)
         {
             grdDetalle.Focus();
         }
@@ -863,12 +863,12 @@ namespace Mayoreo.Formulario
                             {
                                 break;
                             }
-                            PgSqlCommand PgSqlCommand1 = new PgSqlCommand("select * from mayoreo.sp_devuelve_producto_en_facturas ( :pedidoid, :codigoproducto )", cn);
-                            PgSqlCommand1.Parameters.Add("pedidoid", PgSqlType.VarChar).Value = argumento.Item1;
-                            PgSqlCommand1.Parameters.Add("codigoproducto", PgSqlType.VarChar).Value = row.Cells["codigoproducto"].Value.ToString().Trim();
+                            PgSqlCommand cmd = new PgSqlCommand("select * from mayoreo.sp_devuelve_producto_en_facturas ( :pedidoid, :codigoproducto )", cn);
+                            cmd.Parameters.Add("pedidoid", PgSqlType.VarChar).Value = argumento.Item1;
+                            cmd.Parameters.Add("codigoproducto", PgSqlType.VarChar).Value = row.Cells["codigoproducto"].Value.ToString().Trim();
                             // A null result makes ToString throw, and the outer catch then ends
                             // the loop for the remaining rows.
-                            string detalle = PgSqlCommand1.ExecuteScalar().ToString();
+                            string detalle = cmd.ExecuteScalar().ToString();
                             // An empty result leaves the row's existing tooltip text.
                             if (detalle != "")
                             {
@@ -946,7 +946,7 @@ namespace Mayoreo.Formulario
             }
         }
 
-        private void frmAdministradorPedidos_FormClosing(object sender, FormClosingEventArgs e)
+        private void ConsultaPedidoMayoreoSoloParaBodega_FormClosing(object sender, FormClosingEventArgs e)
         {
             // CancelAsync only requests a stop. backgroundWorker2 notices between rows, and
             // backgroundWorker1 never checks.

@@ -672,9 +672,9 @@ namespace Mayoreo.Formulario
                     // Closing goes ahead only when the lines were saved; a failed save has already
                     // told why. Requisitions are not generated here.
                     if (!GuardarCambios(false,false)) return;
-                    PgSqlCommand ComandoVerificarQUeMotivoRazonDeRequisicionEs = new PgSqlCommand("select * from mayoreo.sp_cerrar_pedido_venta ( :numeropedido )", psConnection);
-                    ComandoVerificarQUeMotivoRazonDeRequisicionEs.Parameters.Add("numeropedido", PgSqlType.VarChar).Value = txtNumeroPedido.Text.Trim();
-                    string rNumeroBackOrder = ComandoVerificarQUeMotivoRazonDeRequisicionEs.ExecuteScalar().ToString();
+                    PgSqlCommand ComandoCerrarPedido = new PgSqlCommand("select * from mayoreo.sp_cerrar_pedido_venta ( :numeropedido )", psConnection);
+                    ComandoCerrarPedido.Parameters.Add("numeropedido", PgSqlType.VarChar).Value = txtNumeroPedido.Text.Trim();
+                    string rNumeroBackOrder = ComandoCerrarPedido.ExecuteScalar().ToString();
 
                     // An empty result means nothing remained pending, so no back-order order was
                     // created.

@@ -186,13 +186,13 @@ namespace Mayoreo.Formulario
 
 		private void InitializeComponent()
 		{
-			Infragistics.Win.Appearance appearance = new Infragistics.Win.Appearance();
-			Infragistics.Win.Appearance Appearance2 = new Infragistics.Win.Appearance();
+			Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+			Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
 			Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
 			Infragistics.Win.UltraWinGrid.UltraGridBand ultraGridBand1 = new Infragistics.Win.UltraWinGrid.UltraGridBand("ClienteCredito", -1);
 			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn1 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("cuentacredito");
-			Infragistics.Win.UltraWinGrid.UltraGridColumn UltraGridColumn1 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("nombre");
-			Infragistics.Win.Appearance Appearance4 = new Infragistics.Win.Appearance();
+			Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn2 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("nombre");
+			Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
 			Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmConsultaClientes));
 			this.cmdAceptar = new Infragistics.Win.Misc.UltraButton();
@@ -213,8 +213,8 @@ namespace Mayoreo.Formulario
 			// cmdAceptar
 			// 
 			this.cmdAceptar.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			appearance.Image = global::Mayoreo.Properties.Resources.accept;
-			this.cmdAceptar.Appearance = appearance;
+			appearance1.Image = global::Mayoreo.Properties.Resources.accept;
+			this.cmdAceptar.Appearance = appearance1;
 			this.cmdAceptar.Enabled = false;
 			this.cmdAceptar.Location = new System.Drawing.Point(424, 335);
 			this.cmdAceptar.Name = "cmdAceptar";
@@ -227,8 +227,8 @@ namespace Mayoreo.Formulario
 			// cmdCancelar
 			// 
 			this.cmdCancelar.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			Appearance2.Image = global::Mayoreo.Properties.Resources.cancel;
-			this.cmdCancelar.Appearance = Appearance2;
+			appearance2.Image = global::Mayoreo.Properties.Resources.cancel;
+			this.cmdCancelar.Appearance = appearance2;
 			this.cmdCancelar.Location = new System.Drawing.Point(543, 335);
 			this.cmdCancelar.Name = "cmdCancelar";
 			this.cmdCancelar.Size = new System.Drawing.Size(115, 52);
@@ -273,12 +273,12 @@ namespace Mayoreo.Formulario
 			this.grdDetalle.DisplayLayout.AutoFitStyle = Infragistics.Win.UltraWinGrid.AutoFitStyle.ResizeAllColumns;
 			ultraGridColumn1.Header.Caption = "Cuenta Crédito";
 			ultraGridColumn1.Header.VisiblePosition = 0;
-			UltraGridColumn1.Header.Caption = "Nombre de Cliente";
-			UltraGridColumn1.Header.VisiblePosition = 1;
-			UltraGridColumn1.RowLayoutColumnInfo.PreferredCellSize = new System.Drawing.Size(444, 0);
+			ultraGridColumn2.Header.Caption = "Nombre de Cliente";
+			ultraGridColumn2.Header.VisiblePosition = 1;
+			ultraGridColumn2.RowLayoutColumnInfo.PreferredCellSize = new System.Drawing.Size(444, 0);
 			ultraGridBand1.Columns.AddRange(new object[] {
             ultraGridColumn1,
-            UltraGridColumn1});
+            ultraGridColumn2});
 			ultraGridBand1.RowLayoutStyle = Infragistics.Win.UltraWinGrid.RowLayoutStyle.ColumnLayout;
 			this.grdDetalle.DisplayLayout.BandsSerializer.Add(ultraGridBand1);
 			this.grdDetalle.DisplayLayout.Override.AllowAddNew = Infragistics.Win.UltraWinGrid.AllowAddNew.No;
@@ -324,10 +324,10 @@ namespace Mayoreo.Formulario
 			// 
 			this.ultraPictureBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
 						| System.Windows.Forms.AnchorStyles.Left)));
-			Appearance4.BackColor = System.Drawing.Color.White;
-			Appearance4.BackColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-			Appearance4.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
-			this.ultraPictureBox1.Appearance = Appearance4;
+			appearance4.BackColor = System.Drawing.Color.White;
+			appearance4.BackColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+			appearance4.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+			this.ultraPictureBox1.Appearance = appearance4;
 			this.ultraPictureBox1.BorderShadowColor = System.Drawing.Color.Empty;
 			this.ultraPictureBox1.BorderStyle = Infragistics.Win.UIElementBorderStyle.Dotted;
 			this.ultraPictureBox1.Image = ((object)(resources.GetObject("ultraPictureBox1.Image")));

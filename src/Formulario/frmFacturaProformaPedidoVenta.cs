@@ -104,7 +104,7 @@ namespace Mayoreo.Formulario
 
     private void CargarVendedores()
     {
-      PgSqlDataAdapter TiposDocumentos = new PgSqlDataAdapter(new Devart.Data.PostgreSql.PgSqlCommand(
+      PgSqlDataAdapter Vendedores = new PgSqlDataAdapter(new Devart.Data.PostgreSql.PgSqlCommand(
         @"select btrim(codigovendedor) as codigovendedor,
 	                               nombre
                             from public.vendedores vend
@@ -112,7 +112,7 @@ namespace Mayoreo.Formulario
                             order by Nombre",this.psConnection));
       // Cleared before filling so that a reload does not duplicate sellers.
       this.dsConsultas1.vendedores.Clear();
-      TiposDocumentos.Fill(this.dsConsultas1.vendedores);
+      Vendedores.Fill(this.dsConsultas1.vendedores);
     }
 
     /// <summary>

@@ -2165,9 +2165,9 @@ namespace Mayoreo.Formulario
                                 loCommand.Parameters.Add("filtro1", PgSqlType.VarChar).Value = txtFiltro.Text.Trim();
                                 loCommand.Parameters.Add("filtro2", PgSqlType.VarChar).Value = txtFiltroSecundario.Text.Trim();
 
-                                PgSqlDataAdapter hola = new PgSqlDataAdapter(loCommand);
+                                PgSqlDataAdapter loAdapter = new PgSqlDataAdapter(loCommand);
 
-                                hola.Fill(dsConsultas1.ListaPrecio);
+                                loAdapter.Fill(dsConsultas1.ListaPrecio);
 
                                 this.bkgwColorearPrimeraLineaProductos.RunWorkerAsync();
                             }
@@ -2620,9 +2620,9 @@ namespace Mayoreo.Formulario
                         {
                             if ((bool)e.Cell.Row.Cells["ti"].Value)
                             {
-                                PgSqlConnection Connection1 = new PgSqlConnection(psConnection.ConnectionString);
-                                Connection1.Password = psConnection.Password;
-                                Connection1.Open();
+                                PgSqlConnection loConnection = new PgSqlConnection(psConnection.ConnectionString);
+                                loConnection.Password = psConnection.Password;
+                                loConnection.Open();
                                 string sCodigo = "";
                                 if (e.Cell.Row.Band.Index == 0)
                                 {
@@ -2641,7 +2641,7 @@ namespace Mayoreo.Formulario
                                 miFormulario.BringToFront();
 
 
-                                Connection1.Close();
+                                loConnection.Close();
                             }
                         }
 

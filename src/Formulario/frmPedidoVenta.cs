@@ -93,12 +93,12 @@ namespace Mayoreo.Formulario
             // sequence rather than the codes.
             String sql = "select estadopedido,\r\n\t                               descripcion\r\n                            from mayoreo.pedidos_estados est\r\n                            order by  est.orden";
 
-            PgSqlDataAdapter dsEstadosPedidos = new PgSqlDataAdapter(new PgSqlCommand(sql, psConnection));
+            PgSqlDataAdapter psDataAdapter = new PgSqlDataAdapter(new PgSqlCommand(sql, psConnection));
 
             // Cleared first so a second call replaces the rows instead of adding to them.
             dsConsultas1.EstadosPedidos.Clear();
 
-            dsEstadosPedidos.Fill(dsConsultas1.EstadosPedidos);
+            psDataAdapter.Fill(dsConsultas1.EstadosPedidos);
 
         }
 
@@ -107,11 +107,11 @@ namespace Mayoreo.Formulario
             // Only active sellers flagged as wholesale can be chosen for an order.
             String sql = "select codigovendedor,\r\n\t                               nombre\r\n                            from public.vendedores vend\r\n                            where vend.activo and\r\n\t                              vend.es_mayorista\r\n                            order by Nombre";
 
-            PgSqlDataAdapter dsVendedores = new PgSqlDataAdapter(new PgSqlCommand(sql, psConnection));
+            PgSqlDataAdapter psDataAdapter = new PgSqlDataAdapter(new PgSqlCommand(sql, psConnection));
 
             dsConsultas1.vendedores.Clear();
 
-            dsVendedores.Fill(dsConsultas1.vendedores);
+            psDataAdapter.Fill(dsConsultas1.vendedores);
 
         }
 
@@ -425,10 +425,10 @@ namespace Mayoreo.Formulario
             psCommand.Parameters.Add("pedidoid", PgSqlType.VarChar).Value = pedido.NumeroPedido;
 
 
-            PgSqlDataAdapter dsPedidoVentaDetalle = new PgSqlDataAdapter(psCommand);
+            PgSqlDataAdapter psDataAdapter = new PgSqlDataAdapter(psCommand);
 
             dsPedidoDetalle1.PedidoDetalle.Clear();
-            dsPedidoVentaDetalle.Fill(dsPedidoDetalle1.PedidoDetalle);
+            psDataAdapter.Fill(dsPedidoDetalle1.PedidoDetalle);
 
             return;
 
