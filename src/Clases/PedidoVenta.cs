@@ -248,7 +248,7 @@ namespace Mayoreo.Clases
 
 
                     cmdSave.Parameters.Add("pedidoid", PgSqlType.VarChar).Value = NumeroPedido;
-                    cmdSave.Parameters.Add("fechahora", PgSqlType.VarChar).Value = FechaHora; ;
+                    cmdSave.Parameters.Add("fechahora", PgSqlType.VarChar).Value = FechaHora;
                     cmdSave.Parameters.Add("estadopedido", PgSqlType.VarChar).Value = EstadoPedido;
                     // An empty or null credit account is stored as SQL NULL rather than as an
                     // empty string, so a cash order has no account value in the row.
@@ -318,7 +318,7 @@ namespace Mayoreo.Clases
                     // pedidoid goes only into the WHERE clause. If NumeroPedido matches no row,
                     // ExecuteNonQuery affects nothing and the method still returns true.
                     cmdSave.Parameters.Add("pedidoid", PgSqlType.VarChar).Value = NumeroPedido;
-                    cmdSave.Parameters.Add("fechahora", PgSqlType.VarChar).Value = FechaHora; ;
+                    cmdSave.Parameters.Add("fechahora", PgSqlType.VarChar).Value = FechaHora;
                     cmdSave.Parameters.Add("estadopedido", PgSqlType.VarChar).Value = EstadoPedido;
                     if (this.CuentaCredito != null && this.CuentaCredito != "")
                         cmdSave.Parameters.Add("cuentacredito", PgSqlType.VarChar).Value = CuentaCredito;
@@ -409,7 +409,7 @@ namespace Mayoreo.Clases
             cmdInsert.Parameters.Add("oem", PgSqlType.VarChar).Value = p_Oem;
             cmdInsert.Parameters.Add("cantidad", PgSqlType.VarChar).Value = p_Cantidad;
             cmdInsert.Parameters.Add("precioventa", PgSqlType.VarChar).Value = p_PrecioVenta;
-            cmdInsert.Parameters.Add("descuento", PgSqlType.VarChar).Value = p_Descuento; ;
+            cmdInsert.Parameters.Add("descuento", PgSqlType.VarChar).Value = p_Descuento;
 
             cmdInsert.ExecuteNonQuery();
 

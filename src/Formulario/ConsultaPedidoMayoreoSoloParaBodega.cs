@@ -352,7 +352,7 @@ namespace Mayoreo.Formulario
         /// </summary>
         private void grdDetalle_MouseEnterElement(object sender, Infragistics.Win.UIElementEventArgs e)
         {
-            Infragistics.Win.UIElement insideMouseElement = e.Element.ElementFromPoint(this.grdDetalle.PointToClient(new Point(Control.MousePosition.X, Control.MousePosition.Y)));
+            Infragistics.Win.UIElement insideMouseElement = e.Element.ElementFromPoint(this.grdDetalle.PointToClient(Control.MousePosition));
             foreach(Infragistics.Win.UltraWinGrid.UltraGridRow fila in grdDetalle.Rows)
             {
                 fila.Appearance.BackColor = Color.White;
@@ -938,7 +938,7 @@ namespace Mayoreo.Formulario
             switch (e.KeyCode)
             {
                 case Keys.Return:
-                    cmdAbrirPedido.Focus(); ;
+                    cmdAbrirPedido.Focus();
                     break;
                 default:
                     TeclaFuncionEspecial(e);
@@ -959,11 +959,10 @@ namespace Mayoreo.Formulario
             if (grdDetalle.ActiveCell != null && grdDetalle.ActiveCell.Column.Key == "descuento_autorizado" && e.KeyChar == '%')
             {
                 e.Handled = true;
-                string stringValue = grdDetalle.ActiveCell.Text;
                 decimal valor=0;
                 try
                 {
-                    valor = Convert.ToDecimal(stringValue.Substring(0, stringValue.Length));
+                    valor = Convert.ToDecimal(grdDetalle.ActiveCell.Text);
                 }catch(FormatException)
                 {
                     CajaDialogo.Error("El dato ingresado antes del porcentaje debe ser un numero.");
@@ -984,11 +983,7 @@ namespace Mayoreo.Formulario
         /// </summary>
         private void cmdAsignarCliente_Click(object sender, EventArgs e)
         {
-            frmConsultaClientes fConsulta = null;
-            if (fConsulta == null)
-            {
-                fConsulta = new frmConsultaClientes(this.psConnection);
-            }
+            frmConsultaClientes fConsulta = new frmConsultaClientes(this.psConnection);
             if (fConsulta.ShowDialog() == DialogResult.OK)
             {
                 // The picker's active row supplies the account, whose name is then fetched through

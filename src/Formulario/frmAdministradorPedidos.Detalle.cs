@@ -162,7 +162,7 @@ namespace Mayoreo.Formulario
         {
             // Hit-test at the current cursor position to find which row and cell lie under the
             // mouse.
-            UIElement Fila = e.Element.ElementFromPoint(grdDetalle.PointToClient(new Point(Cursor.Position.X, Cursor.Position.Y)));
+            UIElement Fila = e.Element.ElementFromPoint(grdDetalle.PointToClient(Cursor.Position));
 
             // Every row is reset to white first so only the row under the cursor keeps the yellow
             // gradient.

@@ -65,7 +65,7 @@ namespace Mayoreo.Formulario
                             {
                                 try
                                 {
-                                    BeginInvoke((MethodInvoker)delegate { row.Cells["textotooltip"].Value = productoenfactura.ToString(); });
+                                    BeginInvoke((MethodInvoker)delegate { row.Cells["textotooltip"].Value = productoenfactura; });
                                 }
                                 catch (Exception ex)
                                 {
@@ -91,7 +91,6 @@ namespace Mayoreo.Formulario
         //Guardar Cambios -> + && ExpandableRow = False
         private void cmdGuardarCambios_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys s = e.KeyCode;
             TeclaFuncionEspecial(e);
         }
 
@@ -124,8 +123,7 @@ namespace Mayoreo.Formulario
 
         private void txtObservaciones_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys s = e.KeyCode;
-            if (s == Keys.Enter)
+            if (e.KeyCode == Keys.Enter)
             {
                 if (this.cmdGuardarCambios.Enabled == true)
                     this.cmdGuardarCambios.Focus();
@@ -141,8 +139,7 @@ namespace Mayoreo.Formulario
 
         private void GenericoKeyDown(object sender, KeyEventArgs e)
         {
-            Keys s = e.KeyCode;
-            if (s == Keys.Enter)
+            if (e.KeyCode == Keys.Enter)
             {
                 if (this.cmdGuardarCambios.Enabled == true)
                     this.cmdGuardarCambios.Focus();
@@ -181,11 +178,10 @@ namespace Mayoreo.Formulario
                         // The '%' key is swallowed, so the cell text before it is read as the
                         // percentage and never contains the sign itself.
                         e.Handled = true;
-                        var myVal = this.grdDetalle.ActiveCell.Text;
-                        decimal cantidad = new decimal();
+                        decimal cantidad = 0;
                         try
                         {
-                            cantidad = System.Convert.ToDecimal(myVal.Substring(0, myVal.Length));
+                            cantidad = System.Convert.ToDecimal(this.grdDetalle.ActiveCell.Text);
                         }
                         catch (System.FormatException)
                         {
@@ -207,14 +203,8 @@ namespace Mayoreo.Formulario
 
         private void cmdAsignarCliente_Click(object sender, EventArgs e)
         {
-            frmConsultaClientes VarFormConsultaClientes = null;
-
-            // The variable is always null here, so every click opens a fresh client lookup.
-            if (VarFormConsultaClientes == null)
-            {
-                VarFormConsultaClientes = new frmConsultaClientes(psConnection);
-
-            }
+            // Every click opens a fresh client lookup.
+            frmConsultaClientes VarFormConsultaClientes = new frmConsultaClientes(psConnection);
 
             if (VarFormConsultaClientes.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -244,7 +234,7 @@ namespace Mayoreo.Formulario
                 }
                 else
                 {
-                    if (cmbTipoFactura.Text == "" || string.IsNullOrEmpty(cmbTipoFactura.Text))
+                    if (string.IsNullOrEmpty(cmbTipoFactura.Text))
                     {
                         CajaDialogo.Error("Debe seleccionar el tipo de facturación.");
                     }
@@ -498,19 +488,19 @@ namespace Mayoreo.Formulario
 
         private void chkFacturas_CheckedChanged(object sender, EventArgs e)
         {
-            tileFacturas.Visible = chkFacturas.Checked == false ? false : true;
+            tileFacturas.Visible = chkFacturas.Checked;
         }
 
         private void chkPedidosLocales_CheckedChanged(object sender, EventArgs e)
         {
-            tilePedidosLocales.Visible = chkPedidosLocales.Checked == false ? false : true;
+            tilePedidosLocales.Visible = chkPedidosLocales.Checked;
         }
 
         private void chkProductosEnRequisicion_CheckedChanged(object sender, EventArgs e)
         {
             // The chained assignment shows or hides both the tile and the requisition query
             // together.
-            tileProductosEnRequisicion.Visible = cConsulta_Requisiciones1.Visible = chkProductosEnRequisicion.Checked == false ? false : true;
+            tileProductosEnRequisicion.Visible = cConsulta_Requisiciones1.Visible = chkProductosEnRequisicion.Checked;
         }
 
         private void cmbTipoFactura_SelectedValueChanged(object sender, EventArgs e)
@@ -531,7 +521,7 @@ namespace Mayoreo.Formulario
 
         private void chkListadoPedirOtrasTiendas_CheckedChanged(object sender, EventArgs e)
         {
-            ultraTile3.Visible = chkListadoPedirOtrasTiendas.Checked == false ? false : true;
+            ultraTile3.Visible = chkListadoPedirOtrasTiendas.Checked;
         }
 
         protected override void Dispose(bool disposing)

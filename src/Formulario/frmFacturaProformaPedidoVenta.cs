@@ -191,7 +191,7 @@ namespace Mayoreo.Formulario
       TotalSubTotalDescontado = SubTotalSinDescuentos - TotalDescontado;
       // The tax rate comes from branch "80", not from the branch passed to the constructor. It is
       // a percentage and is divided by 100 here.
-      TotalImpuesto = Math.Round((TotalSubTotalDescontado * (Convert.ToDecimal(sucursal.Impuesto) / Convert.ToDecimal(100))), 2);
+      TotalImpuesto = Math.Round((TotalSubTotalDescontado * (sucursal.Impuesto / 100)), 2);
       TotalAPagar = TotalSubTotalDescontado + TotalImpuesto;
       
      
@@ -199,7 +199,7 @@ namespace Mayoreo.Formulario
       this.txtSubtotalFactura.Value = SubTotalSinDescuentos;
       this.txtDescuentos.Value = TotalDescontado;
       this.txtSubTotalConDescuentos.Value = TotalSubTotalDescontado;
-      this.txtImpuestoFactura.Value = TotalImpuesto; ;
+      this.txtImpuestoFactura.Value = TotalImpuesto;
       this.txtTotalPagar.Value = TotalAPagar;
     }
 
@@ -608,7 +608,6 @@ namespace Mayoreo.Formulario
     private Factura BuildFactura(PedidoVenta pPedido)
     {            
       string CAI = "";      
-      CAI = "";      
       DateTime SystemDate = Galnelin.Core.Tools.FacturacionDate(ref this.psConnection, this.sSucursal.NumSucursal);
       Galnelin.Core.Factura mFactura = new Galnelin.Core.Factura(ref psConnection);
       Cliente Vendedor = new Cliente(this.psConnection);
@@ -848,13 +847,13 @@ namespace Mayoreo.Formulario
     /// </summary>
     private void cmbTipoFactura_ValueChanged(object sender, EventArgs e)
     {
-      if ((int)cmbTipoFactura.Value == (int)1)
+      if ((int)cmbTipoFactura.Value == 1)
       {
         txtDiasPlazo.Value = 0;
       }
       else
       {
-        if ((string)txtCuentaCredito.Text.Trim() != "")
+        if (txtCuentaCredito.Text.Trim() != "")
         {
           Galnelin.Core.ClienteCredito clientecredito = new Galnelin.Core.ClienteCredito(this.psConnection);
           clientecredito.RecuperarRegistro(txtCuentaCredito.Text.Trim());

@@ -1779,7 +1779,7 @@ namespace Mayoreo.Formulario
             // example, 1,234.56 at a rate of 15 gives 185.184, which rounds to 185.18, for a total
             // of 1,419.74. Math.Round without a mode rounds midpoints to even, so 10.125 becomes
             // 10.12.
-            TotalISV = Math.Round((TotalSubTotal * (Convert.ToDecimal(Convert.ToDecimal(txtValorImpuestoISV.Value) / Convert.ToDecimal(100)))), 2);
+            TotalISV = Math.Round((TotalSubTotal * (Convert.ToDecimal(txtValorImpuestoISV.Value) / 100)), 2);
             TotalGeneral = TotalSubTotal + TotalISV;
             this.txtSubTotal.Value = TotalSubTotal;
             this.txtISV.Value = TotalISV;
@@ -2681,7 +2681,7 @@ namespace Mayoreo.Formulario
  
             // The element is resolved again from the current cursor position, converted to grid
             // coordinates.
-            UIElement element_under_mouse = e.Element.ElementFromPoint(this.grdDetalle.PointToClient(new Point(System.Windows.Forms.Cursor.Position.X, System.Windows.Forms.Cursor.Position.Y)));
+            UIElement element_under_mouse = e.Element.ElementFromPoint(this.grdDetalle.PointToClient(System.Windows.Forms.Cursor.Position));
              
             if (element_under_mouse != null)
             {
@@ -2689,9 +2689,9 @@ namespace Mayoreo.Formulario
  
                 if (cell != null)
                 {
-                    if ((cell.Row.Cells["oemsecundarios"].Value.ToString()).Trim() != "" && cell.Column.Key=="oem" )
+                    if (cell.Row.Cells["oemsecundarios"].Value.ToString().Trim() != "" && cell.Column.Key=="oem" )
                     {
-                        Tips.Show((cell.Row.Cells["oemsecundarios"].Value.ToString()), this, element_under_mouse.Rect.X + 200, element_under_mouse.Rect.Y + 50);
+                        Tips.Show(cell.Row.Cells["oemsecundarios"].Value.ToString(), this, element_under_mouse.Rect.X + 200, element_under_mouse.Rect.Y + 50);
 
                     }
                 }

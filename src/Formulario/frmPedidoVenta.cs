@@ -38,7 +38,6 @@ namespace Mayoreo.Formulario
         {
             InitializeComponent();
             sSucursal = pSucursal;
-            return;
         }
 
 
@@ -65,7 +64,7 @@ namespace Mayoreo.Formulario
             txtValorImpuestoISV.Value = oSucursal.Impuesto;                      
             //------------------------------------------------
 
-            CargarVendedores(); ;
+            CargarVendedores();
             CargarEstadosPedidos();
 
             // Only the two option values offered in the designer are handled (3 Mayorista, 2
@@ -83,7 +82,6 @@ namespace Mayoreo.Formulario
                     break;
             }
 
-            return;
         }
 
         private void CargarEstadosPedidos()
@@ -136,13 +134,11 @@ namespace Mayoreo.Formulario
 
             }
 
-            return;
         }
 
         private void cmdSalir_Click(object sender, EventArgs e)
         {
             this.Close();
-            return;
         }
 
         /// <summary>
@@ -172,7 +168,6 @@ namespace Mayoreo.Formulario
 
             }
 
-            return;
         }
 
         private void cmdCargarPedido_Click(object sender, EventArgs e)
@@ -210,7 +205,7 @@ namespace Mayoreo.Formulario
                 txtObservaciones.Value = oPedido.Observaciones;
                 // Fires cmbEstadoPedido_ValueChanged, which writes the state description into
                 // lblestadoPedido. An annulled order overwrites that text further down.
-                cmbEstadoPedido.Value = (string)oPedido.EstadoPedido;
+                cmbEstadoPedido.Value = oPedido.EstadoPedido;
                 txtCuentaCredito.Value = oPedido.CuentaCredito;
                 txtDiasPlazo.Value = oPedido.DiasPlazo;
                 // Set after txtDiasPlazo. If the value changes, opTipoFactura_ValueChanged runs.
@@ -223,7 +218,7 @@ namespace Mayoreo.Formulario
                 // option set is driven from here and its previous quantities are cleared.
                 if (frmListaPrecio_ == null)
                 {
-                    frmListaPrecio_ = new frmListaPrecio(psConnection, (Clases.Herramientas.TipoPrecio)oPedido.TipoPrecio ,sSucursal);
+                    frmListaPrecio_ = new frmListaPrecio(psConnection, oPedido.TipoPrecio ,sSucursal);
                 }
                 else
                 {
@@ -380,7 +375,6 @@ namespace Mayoreo.Formulario
 
             }
 
-            return;
         }
 
         /// <summary>
@@ -430,7 +424,6 @@ namespace Mayoreo.Formulario
             dsPedidoDetalle1.PedidoDetalle.Clear();
             psDataAdapter.Fill(dsPedidoDetalle1.PedidoDetalle);
 
-            return;
 
         }
 
@@ -493,7 +486,6 @@ namespace Mayoreo.Formulario
 
             txtNombreCliente.Focus();
 
-            return;
 
 
         }
@@ -558,7 +550,6 @@ namespace Mayoreo.Formulario
             }
 
 
-            return;
         }
 
         /// <summary>
@@ -608,7 +599,6 @@ namespace Mayoreo.Formulario
             cmbEstadoPedido.Value = DBNull.Value;
 
 
-            return;
         }
 
         private void cmdAsignarCliente_Click(object sender, EventArgs e)
@@ -777,7 +767,6 @@ namespace Mayoreo.Formulario
 
             }
 
-            return;
         }
 
 
@@ -828,12 +817,12 @@ namespace Mayoreo.Formulario
                 if (SubTotalTemp > 0)
                 {
                     CantidadProductos += 1;
-                    CantidadItems += (int)iCantidad;
+                    CantidadItems += iCantidad;
                 }
             }
 
             // Decimal.Round rounds halves to even: 0.30 at 15% is 0.045, which becomes 0.04.
-            ISV = Decimal.Round(SubTotal * Convert.ToDecimal(Convert.ToDecimal(txtValorImpuestoISV.Value) / Convert.ToDecimal(100)), 2);
+            ISV = Decimal.Round(SubTotal * Convert.ToDecimal(txtValorImpuestoISV.Value) / 100, 2);
             Total = SubTotal + ISV;
 
 
@@ -1100,7 +1089,6 @@ namespace Mayoreo.Formulario
 
             }
 
-            return;
         }
 
 
@@ -1175,7 +1163,6 @@ namespace Mayoreo.Formulario
             }
 
 
-            return;
         }
 
 
@@ -1518,7 +1505,6 @@ namespace Mayoreo.Formulario
                     }
             }
 
-            return;
         }
 
         /// <summary>
@@ -1545,7 +1531,6 @@ namespace Mayoreo.Formulario
 
             pSqlConnection.Close();            
 
-            return;
 
 
         }
@@ -1555,7 +1540,6 @@ namespace Mayoreo.Formulario
             Cursor = System.Windows.Forms.Cursors.Default;
             cmdMostrarLIstaPrecio.Enabled = true;
             imgLoading.Visible = false;
-            return;
 
         }
 

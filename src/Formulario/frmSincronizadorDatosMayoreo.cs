@@ -161,7 +161,7 @@ namespace Mayoreo.Formulario
             while (reader.Read())
             {
                 NumeroRegistro++;
-                Invoke((MethodInvoker)delegate { lblContadorRegistro.Text = (NumeroRegistro).ToString() + "/" + TotalRegistros; });
+                Invoke((MethodInvoker)delegate { lblContadorRegistro.Text = NumeroRegistro.ToString() + "/" + TotalRegistros; });
                 // Shows the seller's name, column 1, as the record in progress.
                 Invoke((MethodInvoker)delegate { lblRegistroActual.Text = reader.GetString(1); });
                 sw.WriteLine(reader.GetString(0) + manejador.Caracter_Especial + reader.GetString(1) + manejador.Caracter_Especial + reader.GetString(2) + manejador.Caracter_Especial + reader.GetString(3));
@@ -261,7 +261,7 @@ namespace Mayoreo.Formulario
             while (reader.Read())
             {
                 NumeroRegistro++;
-                Invoke((MethodInvoker)delegate { lblContadorRegistro.Text = (NumeroRegistro).ToString() + "/" + TotalRegistros; });
+                Invoke((MethodInvoker)delegate { lblContadorRegistro.Text = NumeroRegistro.ToString() + "/" + TotalRegistros; });
                 // Shows the description, column 2, as the record in progress.
                 Invoke((MethodInvoker)delegate { lblRegistroActual.Text = reader.GetString(2); });
                 sw.WriteLine(reader.GetString(0) + manejador.Caracter_Especial + reader.GetString(1) + manejador.Caracter_Especial + reader.GetString(2) + manejador.Caracter_Especial + reader.GetString(3) + manejador.Caracter_Especial + reader.GetString(4) + manejador.Caracter_Especial + reader.GetString(5) + manejador.Caracter_Especial + reader.GetString(6) + manejador.Caracter_Especial + Existencia(reader, 7) + manejador.Caracter_Especial + Existencia(reader, 8) + manejador.Caracter_Especial + Existencia(reader, 9) + manejador.Caracter_Especial + Existencia(reader, 10) + manejador.Caracter_Especial + Existencia(reader, 11));
@@ -321,7 +321,7 @@ namespace Mayoreo.Formulario
             while (reader.Read())
             {
                 NumeroRegistro++;
-                Invoke((MethodInvoker)delegate { lblContadorRegistro.Text = (NumeroRegistro).ToString() + "/" + TotalRegistros; });
+                Invoke((MethodInvoker)delegate { lblContadorRegistro.Text = NumeroRegistro.ToString() + "/" + TotalRegistros; });
                 Invoke((MethodInvoker)delegate { lblRegistroActual.Text = reader.GetString(2); });
                 sw.WriteLine(reader.GetString(0) + manejador.Caracter_Especial + reader.GetString(1) + manejador.Caracter_Especial + reader.GetString(2) + manejador.Caracter_Especial + reader.GetString(3) + manejador.Caracter_Especial + reader.GetString(4) + manejador.Caracter_Especial + reader.GetString(5) + manejador.Caracter_Especial + reader.GetString(6) + manejador.Caracter_Especial + reader.GetString(7) + manejador.Caracter_Especial + reader.GetString(8));
                 Invoke((MethodInvoker)delegate { barraProgresoRegistro.Value = Convert.ToInt32((decimal)NumeroRegistro / (decimal)TotalRegistros * 100); });
@@ -375,7 +375,7 @@ namespace Mayoreo.Formulario
             while (reader.Read())
             {
                 NumeroRegistro++;
-                Invoke((MethodInvoker)delegate { lblContadorRegistro.Text = (NumeroRegistro).ToString() + "/" + TotalRegistros; });
+                Invoke((MethodInvoker)delegate { lblContadorRegistro.Text = NumeroRegistro.ToString() + "/" + TotalRegistros; });
                 Invoke((MethodInvoker)delegate { lblRegistroActual.Text = reader.GetString(1); });
                 sw.WriteLine(reader.GetString(0) + manejador.Caracter_Especial + reader.GetString(1) + manejador.Caracter_Especial + reader.GetString(2) + manejador.Caracter_Especial + reader.GetString(3) + manejador.Caracter_Especial + reader.GetString(4) + manejador.Caracter_Especial + reader.GetString(5) + manejador.Caracter_Especial + reader.GetString(6));
                 Invoke((MethodInvoker)delegate { barraProgresoRegistro.Value = Convert.ToInt32((decimal)NumeroRegistro / (decimal)TotalRegistros * 100); });
