@@ -437,16 +437,16 @@ namespace Mayoreo.Formulario
         private void uTxtDescuento_KeyPress(object sender, KeyPressEventArgs e)
         {
             //validacion de solo numeros
-            if (Char.IsNumber(e.KeyChar) || (e.KeyChar == (char)8))//si se presiona el 8 es para borrar
+            if (Char.IsNumber(e.KeyChar) || (e.KeyChar == (char)Keys.Back))//si se presiona la tecla para borrar
             {
                 e.Handled = false;
             }
             else
             {
-                // 13 is Enter. It applies the discount only when the box is not empty. Any other
-                // non-digit key is rejected, so only whole percentages can be typed, with no
-                // decimal point or sign.
-                if (((int)e.KeyChar) == 13)
+                // Enter applies the discount only when the box is not empty. Any other non-digit
+                // key is rejected, so only whole percentages can be typed, with no decimal point
+                // or sign.
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     if (!string.IsNullOrEmpty(uTxtDescuento.Text.Trim()))
                     {

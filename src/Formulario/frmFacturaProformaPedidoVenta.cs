@@ -303,8 +303,7 @@ namespace Mayoreo.Formulario
 
                       bool EsCredito = false;
                       DateTime FechaFacturacion = Tools.FacturacionDate(ref psConnection, sSucursal.NumSucursal);
-                      // TipoFactura 2 is the "Crédito" item of cmbTipoFactura.
-                      if (Factura.TipoFactura == 2)
+                      if (Factura.TipoFactura == (int)Tools.TiposFactura.CREDITO)
                       {
                           EsCredito = true;
                           // Credit invoices get a commission date 1000 years ahead and are flagged
@@ -847,7 +846,7 @@ namespace Mayoreo.Formulario
     /// </summary>
     private void cmbTipoFactura_ValueChanged(object sender, EventArgs e)
     {
-      if ((int)cmbTipoFactura.Value == 1)
+      if ((int)cmbTipoFactura.Value == (int)Tools.TiposFactura.CONTADO)
       {
         txtDiasPlazo.Value = 0;
       }
@@ -870,7 +869,7 @@ namespace Mayoreo.Formulario
         else
         {
           CajaDialogo.Error("Esta factura no tiene asociado un Cliente de Credito.");
-          cmbTipoFactura.Value = 1;
+          cmbTipoFactura.Value = (int)Tools.TiposFactura.CONTADO;
         }
       }
 

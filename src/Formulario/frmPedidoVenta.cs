@@ -464,7 +464,7 @@ namespace Mayoreo.Formulario
                         AsignacionClienteExistente(sender, e);
                         break;
                     case 1:
-                        opTipoFactura.Value = 1;
+                        opTipoFactura.Value = (int)Tools.TiposFactura.CONTADO;
                         txtCuentaCredito.Value = DBNull.Value;
                         txtNombreCliente.Value = DBNull.Value;
                         txtDireccionCompleta.Value = DBNull.Value;
@@ -522,7 +522,7 @@ namespace Mayoreo.Formulario
                 // txtCuentaCredito must already hold the account here. Switching to Crédito (2)
                 // runs opTipoFactura_ValueChanged, which reads the account, and reverts to Contado
                 // when the account is empty.
-                opTipoFactura.Value = 2;
+                opTipoFactura.Value = (int)Tools.TiposFactura.CREDITO;
                 txtDiasPlazo.Value = ocliente.DiasPlazo;
 
 
@@ -536,7 +536,7 @@ namespace Mayoreo.Formulario
             else if (resCliente == DialogResult.Ignore)
             {
 
-                opTipoFactura.Value = 1;
+                opTipoFactura.Value = (int)Tools.TiposFactura.CONTADO;
                 txtCuentaCredito.Value = DBNull.Value;
                 txtNombreCliente.Value = DBNull.Value;
                 txtDireccionCompleta.Value = DBNull.Value;
@@ -1571,7 +1571,7 @@ namespace Mayoreo.Formulario
         /// </summary>
         private void opTipoFactura_ValueChanged(object sender, EventArgs e)
         {
-            if ((int)opTipoFactura.Value == 1)
+            if ((int)opTipoFactura.Value == (int)Tools.TiposFactura.CONTADO)
             {
                 txtDiasPlazo.Value = 0;
             }
@@ -1592,7 +1592,7 @@ namespace Mayoreo.Formulario
                 }
                 else
                 {
-                    opTipoFactura.Value = 1;
+                    opTipoFactura.Value = (int)Tools.TiposFactura.CONTADO;
                 }
             }
 
