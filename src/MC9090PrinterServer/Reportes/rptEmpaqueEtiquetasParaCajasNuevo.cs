@@ -74,7 +74,6 @@ namespace MC9090PrinterServer.Reportes
 
         }
 
-        #region ActiveReports Designer generated code
         protected override void Dispose(bool disposing)
         {
             base.Dispose(disposing);
@@ -459,5 +458,4 @@ namespace MC9090PrinterServer.Reportes
         }
         #endregion
     }
-    #endregion
 }
