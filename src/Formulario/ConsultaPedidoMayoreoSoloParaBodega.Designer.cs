@@ -1014,7 +1014,6 @@ namespace Mayoreo.Formulario
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtObservaciones;
         private Infragistics.Win.UltraWinGrid.UltraCombo cmbCodigoVendedor;
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
-        private Infragistics.Win.Misc.UltraButton cmdAnularPedidoq2321;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtCuentaCredito;
         private Galnelin.Bodega.V2.Compra.Componentes.cConsulta_Transito cConsulta_Transito1;
         private Galnelin.Bodega.V2.Compra.Componentes.cConsulta_Requisiciones cConsulta_Requisiciones1;

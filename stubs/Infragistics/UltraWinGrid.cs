@@ -630,7 +630,6 @@ namespace Infragistics.Win.UltraWinGrid
         private DataTable tabla;
         private bool sucio = true;
         private bool reconstruyendo;
-        private bool mostrando;
         private readonly Dictionary<DataRow, UltraGridRow> cache = new Dictionary<DataRow, UltraGridRow>();
         private List<UltraGridRow> filas = new List<UltraGridRow>();
         private List<UltraGridRow> visibles = new List<UltraGridRow>();
@@ -853,12 +852,10 @@ namespace Infragistics.Win.UltraWinGrid
             if (filaActiva != null && !visibles.Contains(filaActiva) && !filas.Contains(filaActiva)) { filaActiva = null; celdaActiva = null; }
             try
             {
-                mostrando = true;
                 base.RowCount = 0;
                 base.RowCount = visibles.Count;
             }
             catch (InvalidOperationException) { }
-            finally { mostrando = false; }
             if (filaActiva == null) try { CurrentCell = null; } catch (InvalidOperationException) { }
             MostrarActiva();
             Invalidate();
