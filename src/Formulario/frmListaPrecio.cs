@@ -1720,15 +1720,15 @@ namespace Mayoreo.Formulario
                     string sTextoCantidadPedido = row.Cells["cantidadpedido"].Value.ToString();
 
                     decimal dSubtotalRow = Convert.ToDecimal(sTextoSubTotal.Trim());
-                    int dCantidadPedido = 0;
+                    int iCantidadPedido = 0;
 
                     if (sTextoCantidadPedido != "")
                     {
-                        dCantidadPedido = Convert.ToInt32(sTextoCantidadPedido);
+                        iCantidadPedido = Convert.ToInt32(sTextoCantidadPedido);
                     }
                     else
                     {
-                        dCantidadPedido = 0;
+                        iCantidadPedido = 0;
                     }
 
                     TotalSubTotal += dSubtotalRow;
@@ -1737,7 +1737,7 @@ namespace Mayoreo.Formulario
                     if (dSubtotalRow > 0)
                     {
                         TotalProductos++;
-                        TotalItems += dCantidadPedido;
+                        TotalItems += iCantidadPedido;
                     }
 
                     // Equivalents sit in the child band and are summed next to their base product.
@@ -1750,15 +1750,15 @@ namespace Mayoreo.Formulario
                             sTextoCantidadPedido = childRow.Cells["cantidadpedido"].Value.ToString();
 
                             dSubtotalRow = Convert.ToDecimal(sTextoSubTotal.Trim());
-                            dCantidadPedido = 0;
+                            iCantidadPedido = 0;
 
                             if (sTextoCantidadPedido != "")
                             {
-                                dCantidadPedido = Convert.ToInt32(sTextoCantidadPedido);
+                                iCantidadPedido = Convert.ToInt32(sTextoCantidadPedido);
                             }
                             else
                             {
-                                dCantidadPedido = 0;
+                                iCantidadPedido = 0;
                             }
 
 
@@ -1766,7 +1766,7 @@ namespace Mayoreo.Formulario
                             if (dSubtotalRow > 0)
                             {
                                 TotalProductos++;
-                                TotalItems += dCantidadPedido;
+                                TotalItems += iCantidadPedido;
                             }
 
                         }
