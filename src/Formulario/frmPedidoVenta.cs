@@ -822,7 +822,7 @@ namespace Mayoreo.Formulario
             }
 
             // Decimal.Round rounds halves to even: 0.30 at 15% is 0.045, which becomes 0.04.
-            ISV = Decimal.Round(SubTotal * Convert.ToDecimal(txtValorImpuestoISV.Value) / 100, 2);
+            ISV = Decimal.Round(SubTotal * (Convert.ToDecimal(txtValorImpuestoISV.Value) / 100), 2);
             Total = SubTotal + ISV;
 
 
